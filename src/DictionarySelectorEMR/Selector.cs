@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Data.OracleClient;
-using Medical.Common.Data;
+using Medical.Control.DictionarySelector.Data;
 using DevComponents.DotNetBar.Controls;
 using Medical.Common.Util;
 using System.Runtime.InteropServices;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Data.OracleClient;
-using Medical.Common.Data;
+using Medical.Control.DictionarySelector.Data;
 
 namespace Medical.Control.DictionarySelector
 {
@@ -223,7 +223,7 @@ namespace Medical.Control.DictionarySelector
                 OracleDataAccess.BeginTransaction();
 
                 //取得序列号
-                configId = Medical.Common.Handler.CommonHandler.NextSequenceNumber("SQ_BM_FZSRF0_PZID00");
+                configId = OracleDataAccess.NextSequenceNumber("SQ_BM_FZSRF0_PZID00");
 
                 strSql.Append("insert into BM_FZSRF0(PZID00,XSXH00,PZMC00,BMC000,TJYU00,PXYU00,PPBZ00,XZQKD0,XZQGD0,PZBZ00)");
                 strSql.Append(" values(:ConfigId,:SortNumber,:ConfigName,:TableName,:WhereClause,:OrderClause,:MatchFlag,:FormWidth,:FormHeight,:Remark)");

@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using MedicalSystemUtil;
 using System.Collections;
-using Medical.Common.Data;
+using Medical.Control.DictionarySelector.Data;
 using DevComponents.DotNetBar.Controls;
-using Medical.Model;
 
 namespace Medical.Control.DictionarySelector
 {

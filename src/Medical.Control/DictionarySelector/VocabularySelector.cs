@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 using System.Runtime.InteropServices;
-using Medical.Common.Data;
+using Medical.Control.DictionarySelector.Data;
 using Medical.Common.Util;
 
 namespace Medical.Control.DictionarySelector

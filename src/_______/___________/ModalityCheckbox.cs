@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 using System.ComponentModel;
 using Medical.Common.Util;
-using Medical.Model;
 
 namespace Medical.Control.DictionarySelector
 {
