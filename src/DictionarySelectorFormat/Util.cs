@@ -9,7 +9,7 @@ using Medical.Control.DictionarySelector.Data;
 
 namespace Medical.Control.DictionarySelector
 {
-    class Util
+    public class Util
     {
 
         [DllImport("EncryptText.dll")]

@@ -18,7 +18,7 @@ namespace Medical.Control.DictionarySelector.Data
     /// 
     /// 需要映像 System.Data.OracleClient.dll
     /// </summary>
-    internal class OracleDataAccess
+    public class OracleDataAccess
     {
         public static string ConnectionString
         {
