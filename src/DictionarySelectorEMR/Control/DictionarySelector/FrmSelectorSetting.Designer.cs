@@ -686,6 +686,7 @@ namespace Medical.Control.DictionarySelector
             this.cmbCTable.Name = "cmbCTable";
             this.cmbCTable.Size = new System.Drawing.Size(121, 20);
             this.cmbCTable.TabIndex = 5;
+            this.cmbCTable.SelectedIndexChanged += new System.EventHandler(this.btnQuery_Click);
             // 
             // label10
             // 

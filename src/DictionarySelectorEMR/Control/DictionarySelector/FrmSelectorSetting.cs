@@ -28,6 +28,7 @@ namespace Medical.Control.DictionarySelector
         public FrmSelectorSetting()
         {
             InitializeComponent();
+            InitCmbTableData();
             radPinYinField.Checked = true;
             radMatch1.Checked = true;
             cmbFieldVisible.SelectedIndex = 0;
@@ -42,6 +43,7 @@ namespace Medical.Control.DictionarySelector
         public FrmSelectorSetting(SelectSettingEntity setting)
         {
             InitializeComponent();
+            InitCmbTableData();
             if (setting == null)
             {
                 radPinYinField.Checked = true;

@@ -361,7 +361,7 @@ namespace Medical.Control.DictionarySelector
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询表";
             this.btnQuery.UseVisualStyleBackColor = true;
-            this.btnQuery.Click += new System.EventHandler(this.btnQuery_TableBS_Click);
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // label1
             // 
@@ -1063,7 +1063,7 @@ namespace Medical.Control.DictionarySelector
             this.btnQuery_Tree.TabIndex = 3;
             this.btnQuery_Tree.Text = "查询表";
             this.btnQuery_Tree.UseVisualStyleBackColor = true;
-            this.btnQuery_Tree.Click += new System.EventHandler(this.btnQuery_TreeBS_Click);
+            this.btnQuery_Tree.Click += new System.EventHandler(this.btnQuery_Tree_Click);
             // 
             // label18
             // 
