@@ -4,8 +4,8 @@
 insert into sd_hospital.xt_DBMS00 values ('sd_hospital', '323329686A686C', '1');
 
 insert into DrugInfo values ('YP001', 'amxl', 'afem', '阿莫西林胶囊', '0.25g*24粒', '12.50', 300, '甲类', 0, '0', 'XM001', 1, 'amxljn', 'afemjn');
-insert into DrugInfo values ('YP002', 'asply', 'bamf', '阿司匹林肠溶片', '100mg*30片', '8.80', 500, '甲类', 0, '255', 'XM002', 3, 'aspljrp', 'bamfjr');
-insert into DrugInfo values ('YP003', 'tmsm', 'tgts', '头孢克肟分散片', '0.1g*6片', '25.00', 120, '乙类', 0.1, '$00FF0000', 'XM003', 2, 'tbkwfsp', 'ueds');
+insert into DrugInfo values ('YP002', 'asply', 'bamf', '阿司匹林肠溶片', '100mg*30片', '8.80', 500, '甲类', 0, '16711680', 'XM002', 3, 'aspljrp', 'bamfjr');
+insert into DrugInfo values ('YP003', 'tmsm', 'tgts', '头孢克肟分散片', '0.1g*6片', '25.00', 120, '乙类', 0.1, '$0000FF', 'XM003', 2, 'tbkwfsp', 'ueds');
 insert into DrugInfo values ('YP004', 'blfnk', 'ubtg', '布洛芬缓释胶囊', '0.3g*20粒', '15.60', 80, '乙类', 0.2, '0', 'XM004', 0, 'blfhsjn', 'ubtg');
 insert into DrugInfo values ('YP005', 'pttt', 'ugwo', '葡萄糖注射液', '5%*250ml', '3.20', 1000, '甲类', 0, '0', 'XM005', 0, 'pttzsy', 'ugwo');
 

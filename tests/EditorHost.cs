@@ -25,6 +25,14 @@ namespace Medical.Control.DictionarySelector.Tests
         {
             PropertyDescriptor property = TypeDescriptor.GetProperties(this.instance)["Setting"];
             var editor = (UITypeEditor)property.GetEditor(typeof(UITypeEditor));
+            return WhileModal(() => editor.EditValue(this, this, property.GetValue(this.instance)), script);
+        }
+
+        /// <summary>
+        /// 执行 show（其中打开模态窗口），窗口显示后执行 script；script 出错时关闭窗口并抛出
+        /// </summary>
+        public static T WhileModal<T>(Func<T> show, Action<Form> script)
+        {
             Exception failure = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -50,7 +58,7 @@ namespace Medical.Control.DictionarySelector.Tests
             timer.Start();
             using (timer)
             {
-                object value = editor.EditValue(this, this, property.GetValue(this.instance));
+                T value = show();
                 if (failure != null)
                 {
                     throw new InvalidOperationException("对话框操作失败", failure);

@@ -1124,7 +1124,7 @@ namespace Medical.Control.DictionarySelector
             bool isKeepConn = setting.KeepConn;
 
             //定义xmldata文件夹
-            string xmlDataPath = Application.StartupPath + "\\XMLData\\";
+            string xmlDataPath = Application.StartupPath + "/XMLData/";
             //如果文件夹不存在，则新建文件夹
             if (!System.IO.Directory.Exists(xmlDataPath))
             {

@@ -673,7 +673,7 @@ namespace Medical.Control.DictionarySelector
             string whereClause = setting.WhereClause;
             bool keepconn = setting.KeepConn;
             
-            string xmlDir = Application.StartupPath + @"\XMLData\";
+            string xmlDir = Application.StartupPath + "/XMLData/";
             
             bool exists = System.IO.Directory.Exists(xmlDir);
             

@@ -32,7 +32,7 @@ namespace Medical.Control.DictionarySelector
             set { keyList = value; }
         }
 
-        private System.String _text;
+        private System.String _text = "";
         public override System.String Text
         {
             get

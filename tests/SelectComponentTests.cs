@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Medical.Common.Util;
+using Xunit;
+
+namespace Medical.Control.DictionarySelector.Tests
+{
+    /// <summary>
+    /// SelectComponent 的四种弹出方式与 VocabularySelector 的逐级选择
+    /// </summary>
+    public class SelectComponentTests : IDisposable
+    {
+        private readonly MessageBoxWatcher watcher = new MessageBoxWatcher();
+
+        public SelectComponentTests()
+        {
+            Database.Connect();
+            string cache = Path.Combine(Application.StartupPath, "XMLData");
+            if (Directory.Exists(cache))
+            {
+                Directory.Delete(cache, true);
+            }
+            SystemUtil.SystemParameters.Clear();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Dispose();
+            }
+            SystemUtil.SystemParameters.Clear();
+            this.watcher.Dispose();
+            Assert.Empty(this.watcher.Texts);
+        }
+
+        private static SelectComponent Component(int settingId)
+        {
+            return new SelectComponent { Setting = new DicHandler().GetSettingById(settingId), ReturnObject = new Hashtable() };
+        }
+
+        private static Selector Choose(Form dialog, string text)
+        {
+            var popup = (Selector)dialog;
+            Keyboard.Type(popup.TxtValue, text);
+            Keyboard.Press(popup.TxtValue, Keys.Return);
+            return popup;
+        }
+
+        private static string[] Terms(Form dialog)
+        {
+            return ((DataGridView)dialog.Controls.Find("grdList", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["XSNR00"].Value)).ToArray();
+        }
+
+        [Fact]
+        public void ShowSelector_ModalCentredAndAtPoint_RaiseValueChangedWhenDialogAnswersOk()
+        {
+            SelectComponent component = Component(1);
+            int changed = 0;
+            component.OnValueChanged += (s, e) => changed++;
+            FormStartPosition centred = FormStartPosition.Manual;
+            EditorHost.WhileModal(() => { component.ShowSelector(); return 0; }, dialog => { centred = dialog.StartPosition; Choose(dialog, "tm"); });
+            Assert.Equal(FormStartPosition.CenterParent, centred);
+            Assert.Equal("XM003", component.ReturnObject["RETURNID"]);
+            Assert.Equal(0, changed);
+
+            Point shownAt = Point.Empty;
+            EditorHost.WhileModal(() => { component.ShowSelector(120, 80); return 0; }, dialog => { shownAt = dialog.Location; Keyboard.Press(((Selector)dialog).TxtValue, Keys.Delete); });
+            Assert.Equal(new Point(120, 80), shownAt);
+            Assert.Equal(1, changed);
+            Assert.Empty(component.ReturnObject);
+        }
+
+        [Fact]
+        public void ShowSelector_WithCallback_IsNonModalAndCallsBackWhenHidden()
+        {
+            SelectComponent component = Component(1);
+            SelectSettingEntity setting = component.Setting;
+            string called = null;
+            component.ShowSelector(150, 90, (sc, type, name, id, s) => called = type + " " + name + " " + id + " " + (s == setting), "元素", "药品", "C1", setting);
+            Selector popup = Application.OpenForms.OfType<Selector>().Single();
+            Assert.False(popup.Modal);
+            Assert.Equal(new Point(150, 90), popup.Location);
+            Assert.Null(called);
+            Choose(popup, "pt");
+            Assert.Equal("元素 药品 C1 True", called);
+            Assert.Equal("葡萄糖注射液", component.ReturnObject["RETURNNAME"]);
+        }
+
+        [Fact]
+        public void ShowSelectorNew_ChoosingTermsDrillsIntoChildrenAndLeafCloses()
+        {
+            SelectComponent component = Component(2);
+            int doubleClicks = 0;
+            component.grdList_DoubleClick += (s, e) => doubleClicks++;
+            string[] top = null, children = null, grandChildren = null;
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                top = Terms(dialog);
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "tt");
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                children = Terms(dialog);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                grandChildren = Terms(dialog);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+            });
+            Assert.Equal(new[] { "头痛", "发热" }, top);
+            Assert.Equal(new[] { "头痛伴恶心" }, children);
+            Assert.Equal(new[] { "头痛伴恶心呕吐" }, grandChildren);
+            Assert.Equal(3, doubleClicks);
+            Assert.Equal("头痛伴恶心呕吐", component.ReturnObject["RETURNNAME"]);
+        }
+
+        [Fact]
+        public void ShowSelectorNew_WithRelationTables_FollowsVwZsChgxb0()
+        {
+            SystemUtil.SystemParameters["ZS_SFKQXZNCH"] = "Y";
+            SelectComponent component = Component(2);
+            component.Setting.TableName = "VW_ZS_ZNCHFJB";
+            component.Setting.WhereClause = "";
+            component.Setting.FieldList.Add(new FieldEntity("ID0000", "ID", 10, false));
+            string[] children = null;
+            bool closed = false;
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                var popup = (VocabularySelector)dialog;
+                Keyboard.Type(popup.TxtValue, "fr");
+                Keyboard.Press(popup.TxtValue, Keys.Return);
+                children = Terms(dialog);
+                popup.TxtValue.Text = "";
+                Keyboard.Press(popup.TxtValue, Keys.Return);
+                closed = !dialog.Visible;
+            });
+            Assert.Equal(new[] { "高热" }, children);
+            Assert.True(closed);
+        }
+    }
+}
