@@ -13,35 +13,8 @@ namespace Medical.Control.DictionarySelector.Tests
     /// <summary>
     /// 控件与弹出的选择器，像宿主程序那样用 DicHandler 取出的已存设置
     /// </summary>
-    public class PopupTests : IDisposable
+    public class PopupTests : UiTestBase
     {
-        private readonly string ini = Path.Combine(Application.StartupPath, "resident.ini");
-
-        private readonly MessageBoxWatcher watcher = new MessageBoxWatcher();
-
-        public PopupTests()
-        {
-            Database.Connect();
-            string cache = Path.Combine(Application.StartupPath, "XMLData");
-            if (Directory.Exists(cache))
-            {
-                Directory.Delete(cache, true);
-            }
-            SystemUtil.SystemParameters.Clear();
-        }
-
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                form.Dispose();
-            }
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "resident.ini"), this.ini, true);
-            SystemUtil.SystemParameters.Clear();
-            this.watcher.Dispose();
-            Assert.Empty(this.watcher.Texts);
-        }
-
         private static SelectSettingEntity StoredSetting(int id)
         {
             return new DicHandler().GetSettingById(id);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Medical.Common.Util;
@@ -12,32 +11,8 @@ namespace Medical.Control.DictionarySelector.Tests
     /// <summary>
     /// SelectComponent 的四种弹出方式与 VocabularySelector 的逐级选择
     /// </summary>
-    public class SelectComponentTests : IDisposable
+    public class SelectComponentTests : UiTestBase
     {
-        private readonly MessageBoxWatcher watcher = new MessageBoxWatcher();
-
-        public SelectComponentTests()
-        {
-            Database.Connect();
-            string cache = Path.Combine(Application.StartupPath, "XMLData");
-            if (Directory.Exists(cache))
-            {
-                Directory.Delete(cache, true);
-            }
-            SystemUtil.SystemParameters.Clear();
-        }
-
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-            {
-                form.Dispose();
-            }
-            SystemUtil.SystemParameters.Clear();
-            this.watcher.Dispose();
-            Assert.Empty(this.watcher.Texts);
-        }
-
         private static SelectComponent Component(int settingId)
         {
             return new SelectComponent { Setting = new DicHandler().GetSettingById(settingId), ReturnObject = new Hashtable() };
