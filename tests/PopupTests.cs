@@ -76,7 +76,7 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void SelectBox_EscAndLeavingClosePopup_EnterInBoxRaisesKeyEnterDown()
+        public void SelectBox_EscAndLeavingClosePopup_EnterRaisesKeyEnterDown_BackClears()
         {
             var box = Hosted(new SelectBox { Setting = StoredSetting(1), ReturnObject = new Hashtable() });
             int entered = 0;
@@ -95,6 +95,10 @@ namespace Medical.Control.DictionarySelector.Tests
             typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(Part(box, "txtSelectBox"), new object[] { EventArgs.Empty });
             Assert.False(popup.Visible);
+
+            box.Text = "阿莫西林胶囊";
+            Keyboard.Press(Part(box, "txtSelectBox"), Keys.Back);
+            Assert.Equal("", box.Text);
         }
 
         [Fact]
