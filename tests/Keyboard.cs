@@ -32,7 +32,10 @@ namespace Medical.Control.DictionarySelector.Tests
             }
         }
 
-        private static void Raise(System.Windows.Forms.Control control, string method, object args)
+        /// <summary>
+        /// 像窗口系统那样引发控件的事件（调用其 On… 方法）
+        /// </summary>
+        public static void Raise(System.Windows.Forms.Control control, string method, object args)
         {
             typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new[] { args });
         }

@@ -92,8 +92,7 @@ namespace Medical.Control.DictionarySelector.Tests
 
             Keyboard.Type(Part(box, "txtSelectBox"), "b");
             Assert.True(popup.Visible);
-            typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Part(box, "txtSelectBox"), new object[] { EventArgs.Empty });
+            Keyboard.Raise(Part(box, "txtSelectBox"), "OnLeave", EventArgs.Empty);
             Assert.False(popup.Visible);
 
             box.Text = "阿莫西林胶囊";
@@ -210,8 +209,7 @@ namespace Medical.Control.DictionarySelector.Tests
             var box = Hosted(new ComboxSelectBox { Setting = ComboSetting(), ReturnObject = new Hashtable() });
             int changed = 0;
             box.OnValueChanged += (s, e) => changed++;
-            typeof(System.Windows.Forms.Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Part(box, "txtSelectBox"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            Keyboard.Raise(Part(box, "txtSelectBox"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             var list = (ComboBox)Part(box, "cmbSelect");
             Assert.Equal(new[] { "YP001 阿莫西林胶囊", "YP002 阿司匹林肠溶片", "YP003 头孢克肟分散片", "YP005 葡萄糖注射液" }, list.Items.Cast<DataRowView>().Select(r => list.GetItemText(r)));
 
