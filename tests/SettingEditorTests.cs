@@ -8,7 +8,7 @@ namespace Medical.Control.DictionarySelector.Tests
     public class SettingEditorTests
     {
         [Fact]
-        public void FrmSelectorSetting_ChoosingTableAndOk_ReturnsSettingThatReopens()
+        public void FrmSelectorSetting_ChoosingTableAndOk_ReturnsSettingThatReopensAndSwitchesTable()
         {
             Database.Connect();
             var box = new SelectBox();
@@ -37,14 +37,19 @@ namespace Medical.Control.DictionarySelector.Tests
             Assert.Equal(new Size(500, 300), setting.SelectorSize);
 
             box.Setting = setting;
-            string reopened = null;
-            new EditorHost(box).EditSetting(dialog =>
+            string reopened = null, idField = null;
+            var switched = (SelectSettingEntity)new EditorHost(box).EditSetting(dialog =>
             {
                 reopened = EditorHost.Find<ComboBox>(dialog, "cmbTable").Text + " " + EditorHost.Find<ComboBox>(dialog, "cmbCodeField").Text
                     + " " + EditorHost.Find<DataGridView>(dialog, "grdFieldList").Rows.Count + " " + EditorHost.Find<RadioButton>(dialog, "radMatch2").Checked;
-                dialog.DialogResult = DialogResult.Cancel;
+                EditorHost.Find<ComboBox>(dialog, "cmbTable").SelectedItem = "ZS_ZNCHB0";
+                idField = EditorHost.Find<ComboBox>(dialog, "cmbIdField").Text;
+                EditorHost.Find<Button>(dialog, "btnAddFiled").PerformClick();
+                EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
             });
             Assert.Equal("DrugInfo DRUGCODE " + setting.FieldList.Count + " True", reopened);
+            Assert.Equal("ZNCHID", idField);
+            Assert.Equal("ZNCHID", switched.IdField);
         }
 
         [Fact]

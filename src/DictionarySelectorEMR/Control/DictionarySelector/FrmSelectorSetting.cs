@@ -764,6 +764,7 @@ namespace Medical.Control.DictionarySelector
             cmbFieldCaption.Items.Clear();
             cmbBlobField.Items.Clear();
             cmbColorField.Items.Clear();
+            cmbIdField.Items.Clear();
             grdFieldList.Rows.Clear();
 
         }
