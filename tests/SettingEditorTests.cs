@@ -77,7 +77,7 @@ namespace Medical.Control.DictionarySelector.Tests
             string chineseName = null;
             string[] columns = null;
             ComboBoxSelectSettingEntity setting;
-            using (new MessageBoxWatcher())
+            using (var watcher = new MessageBoxWatcher())
             {
                 setting = (ComboBoxSelectSettingEntity)new EditorHost(new ComboxSelectBox()).EditSetting(dialog =>
                 {
@@ -97,6 +97,7 @@ namespace Medical.Control.DictionarySelector.Tests
                     EditorHost.Find<ComboBox>(dialog, "cmbDisplayName1").Text = "DRUGNAME";
                     EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
                 });
+                Assert.Equal(new[] { "False" }, watcher.Texts);
             }
 
             Assert.Equal("药品信息", chineseName);

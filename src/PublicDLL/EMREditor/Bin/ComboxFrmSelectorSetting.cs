@@ -371,6 +371,7 @@ namespace Medical.Control.DictionarySelector
             try
             {
                 DataGridViewRow dgrvr = grdFieldList.Rows[e.RowIndex];
+                if (dgrvr.Cells[0].Value == null) return; //Mono 中 Rows.Add 在单元格填值之前就触发 RowEnter
                 cmbFieldName.Text = dgrvr.Cells[0].Value.ToString();
                 cmbFieldCaption.Text = dgrvr.Cells[1].Value.ToString();
                 txtDisplayWidth.Text = dgrvr.Cells[2].Value.ToString();
