@@ -112,6 +112,7 @@ namespace Medical.Control.DictionarySelector.Example
             {
                 this.propertyGrid.SelectedObject = this.selectComponent;
                 action();
+                this.ShowReturn(this.selectComponent.ReturnObject);
             };
             this.Controls.Add(button);
         }

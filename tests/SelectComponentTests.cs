@@ -32,8 +32,10 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void ShowSelector_ModalCentredAndAtPoint_RaiseValueChangedWhenDialogAnswersOk()
+        public void ShowSelector_ModalCentredAndAtPoint_RaiseValueChangedWhenDialogAnswersOkAndEnableHostAgain()
         {
+            var host = new Form();
+            host.Show();
             SelectComponent component = Component(1);
             int changed = 0;
             component.OnValueChanged += (s, e) => changed++;
@@ -42,11 +44,13 @@ namespace Medical.Control.DictionarySelector.Tests
             Assert.Equal(FormStartPosition.CenterParent, centred);
             Assert.Equal("XM003", component.ReturnObject["RETURNID"]);
             Assert.Equal(0, changed);
+            Assert.True(host.Enabled);
 
             Point shownAt = Point.Empty;
             EditorHost.WhileModal(() => { component.ShowSelector(120, 80); return 0; }, dialog => { shownAt = dialog.Location; Keyboard.Press(((Selector)dialog).TxtValue, Keys.Delete); });
             Assert.Equal(new Point(120, 80), shownAt);
             Assert.Equal(1, changed);
+            Assert.True(host.Enabled);
             Assert.Empty(component.ReturnObject);
         }
 
@@ -67,11 +71,14 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void ShowSelectorNew_ChoosingTermsDrillsIntoChildrenAndLeafCloses()
+        public void ShowSelectorNew_ChoosingTermsDrillsIntoChildrenAndLeafCloses_EscRaisesValueChanged()
         {
+            var host = new Form();
+            host.Show();
             SelectComponent component = Component(2);
-            int doubleClicks = 0;
+            int doubleClicks = 0, changed = 0;
             component.grdList_DoubleClick += (s, e) => doubleClicks++;
+            component.OnValueChanged += (s, e) => changed++;
             string[] top = null, children = null, grandChildren = null;
             EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
             {
@@ -88,6 +95,11 @@ namespace Medical.Control.DictionarySelector.Tests
             Assert.Equal(new[] { "头痛伴恶心呕吐" }, grandChildren);
             Assert.Equal(3, doubleClicks);
             Assert.Equal("头痛伴恶心呕吐", component.ReturnObject["RETURNNAME"]);
+            Assert.Equal(0, changed);
+
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog => Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape));
+            Assert.Equal(1, changed);
+            Assert.True(host.Enabled);
         }
 
         [Fact]

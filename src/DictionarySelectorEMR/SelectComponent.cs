@@ -336,8 +336,9 @@ namespace Medical.Control.DictionarySelector
 
                 this.Newselector.ReturnObject = this.returnObject;
 
-                //显示选择框
-                if (this.Newselector.ShowDialog() == DialogResult.None)
+                //显示选择框（自己隐藏时回答 Ignore，见 VocabularySelector）
+                DialogResult result = this.Newselector.ShowDialog();
+                if (result == DialogResult.None || result == DialogResult.Ignore)
                 {
                     if (this.OnValueChanged != null)
                     {

@@ -1972,6 +1972,11 @@ namespace Medical.Control.DictionarySelector
                     m_isOnValueChanged = true;
                     this.OnValueChanged(this, new EventArgs());
                 }
+                if (this.Modal && this.DialogResult == DialogResult.None)
+                {
+                    //模态显示时自己隐藏：回答 Ignore 结束对话框（Mono 中隐藏的模态窗体不结束对话框，其他窗体一直不可用）
+                    this.DialogResult = DialogResult.Ignore;
+                }
             }
             else
             {

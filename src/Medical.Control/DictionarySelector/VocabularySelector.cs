@@ -413,6 +413,7 @@ namespace Medical.Control.DictionarySelector
                     if (key == Keys.Escape)
                     {
                         Visible = false;
+                        this.DialogResult = DialogResult.Ignore; //模态显示时自己隐藏：回答 Ignore 结束对话框（Mono 中隐藏的模态窗体不结束对话框）
                         return;
                     }
                     else if (key == Keys.Delete)
@@ -657,6 +658,7 @@ namespace Medical.Control.DictionarySelector
             }
 
             this.Visible = false;
+            this.DialogResult = DialogResult.Ignore; //模态显示时自己隐藏：回答 Ignore 结束对话框（Mono 中隐藏的模态窗体不结束对话框）
         }
 
         #endregion
@@ -1520,6 +1522,7 @@ namespace Medical.Control.DictionarySelector
             else if (e.KeyCode == Keys.Back && this.TxtValue.Text.Trim() == string.Empty)
             {
                 this.Visible = false;
+                this.DialogResult = DialogResult.Ignore; //模态显示时自己隐藏：回答 Ignore 结束对话框（Mono 中隐藏的模态窗体不结束对话框）
             }
         }
 
