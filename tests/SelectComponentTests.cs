@@ -55,7 +55,7 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void ShowSelector_WithCallback_IsNonModalAndCallsBackWhenHidden()
+        public void ShowSelector_WithCallback_IsNonModalAndCallsBackOnceWhenHidden()
         {
             SelectComponent component = Component(1);
             SelectSettingEntity setting = component.Setting;
@@ -68,10 +68,16 @@ namespace Medical.Control.DictionarySelector.Tests
             Choose(popup, "pt");
             Assert.Equal("元素 药品 C1 True", called);
             Assert.Equal("葡萄糖注射液", component.ReturnObject["RETURNNAME"]);
+
+            var calls = new System.Collections.Generic.List<object>();
+            component.ShowSelector(150, 90, (sc, type, name, id, s) => calls.Add(component.ReturnObject["RETURNNAME"]), "元素", "药品", "C1", setting);
+            Assert.Empty(calls);
+            Choose(popup, "tm");
+            Assert.Equal(new object[] { "头孢克肟分散片" }, calls);
         }
 
         [Fact]
-        public void ShowSelectorNew_ChoosingTermsDrillsIntoChildrenAndLeafCloses_EscRaisesValueChanged()
+        public void ShowSelectorNew_ChoosingTermsDrillsIntoChildrenAndLeafCloses_NextCallStartsOverAndEscRaisesValueChanged()
         {
             var host = new Form();
             host.Show();
@@ -97,13 +103,21 @@ namespace Medical.Control.DictionarySelector.Tests
             Assert.Equal("头痛伴恶心呕吐", component.ReturnObject["RETURNNAME"]);
             Assert.Equal(0, changed);
 
-            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog => Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape));
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "tt");
+                top = Terms(dialog);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape);
+            });
+            Assert.Equal(new[] { "头痛" }, top);
+            Assert.Equal(4, doubleClicks);
             Assert.Equal(1, changed);
             Assert.True(host.Enabled);
         }
 
         [Fact]
-        public void ShowSelectorNew_WithRelationTables_FollowsVwZsChgxb0()
+        public void ShowSelectorNew_WithRelationTables_FollowsVwZsChgxb0AndNextCallStartsFromSettingTable()
         {
             SystemUtil.SystemParameters["ZS_SFKQXZNCH"] = "Y";
             SelectComponent component = Component(2);
@@ -124,6 +138,15 @@ namespace Medical.Control.DictionarySelector.Tests
             });
             Assert.Equal(new[] { "高热" }, children);
             Assert.True(closed);
+
+            string[] again = null;
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "fr");
+                again = Terms(dialog);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape);
+            });
+            Assert.Equal(new[] { "发热" }, again);
         }
     }
 }

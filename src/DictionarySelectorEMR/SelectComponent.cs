@@ -162,6 +162,7 @@ namespace Medical.Control.DictionarySelector
                 this.selector.ReturnObject = this.returnObject;
 
                 //显示选择框
+                selector.VisibleChanged -= new EventHandler(selector_VisibleChanged); //再次调用时先移除上次添加的回调，打开时不回调
                 this.selector.Show();
 
                 selector.TxtValue.Focus();
@@ -332,12 +333,17 @@ namespace Medical.Control.DictionarySelector
 
                 //设置接受输入框
                 this.Newselector.PreInput = "";
+                this.Newselector.grdList_NewDoubleClick -= new EventHandler(Newselector_grdList_NewDoubleClick);
                 this.Newselector.grdList_NewDoubleClick += new EventHandler(Newselector_grdList_NewDoubleClick);
 
                 this.Newselector.ReturnObject = this.returnObject;
 
-                //显示选择框（自己隐藏时回答 Ignore，见 VocabularySelector）
+                //显示选择框（自己隐藏时回答 Ignore，见 VocabularySelector）；逐级选择改写的条件与表名在返回后还原
+                string whereClause = this.setting.WhereClause;
+                string tableName = this.setting.TableName;
                 DialogResult result = this.Newselector.ShowDialog();
+                this.setting.WhereClause = whereClause;
+                this.setting.TableName = tableName;
                 if (result == DialogResult.None || result == DialogResult.Ignore)
                 {
                     if (this.OnValueChanged != null)
