@@ -121,6 +121,44 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
+        public void Selector_FirstInputFiltersRows_AlsoWithoutOrderClause()
+        {
+            foreach (bool keepConn in new[] { false, true })
+            {
+                SelectSettingEntity setting = StoredSetting(1);
+                setting.KeepConn = keepConn;
+                setting.OrderClause = null;
+                var popup = new Selector(setting, new Hashtable());
+                popup.Show();
+                Application.DoEvents();
+                popup.PreInput = "a";
+                Assert.Equal(new[] { "YP001", "YP002" }, Column(popup, "DRUGCODE"));
+                popup.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Selector_FieldNamesInLowerCaseOrNoIdField_StillReturnIdAndName()
+        {
+            SelectSettingEntity setting = StoredSetting(1);
+            setting.IdField = "yfid00";
+            setting.NameField = "drugname";
+            var box = Hosted(new SelectBox { Setting = setting, ReturnObject = new Hashtable() });
+            Keyboard.Type(Part(box, "txtSelectBox"), "a");
+            Keyboard.Press(Popup().TxtValue, Keys.Return);
+            Assert.Equal("XM001", box.ReturnObject["RETURNID"]);
+            Assert.Equal("阿莫西林胶囊", box.ReturnObject["RETURNNAME"]);
+
+            setting.IdField = "";
+            setting.SelectFieldList.ForEach(f => { f.FieldType = "1"; f.FieldName = f.FieldName.ToLower(); });
+            box.Text = "";
+            Keyboard.Type(Part(box, "txtSelectBox"), "a");
+            Keyboard.Press(Popup().TxtValue, Keys.Return);
+            Assert.Equal("YP001", box.ReturnObject["RETURNID"]);
+            Assert.Equal("阿莫西林胶囊", box.ReturnObject["RETURNNAME"]);
+        }
+
+        [Fact]
         public void Selector_UserParameters_SetSearchFieldMatchAndRowLimit()
         {
             File.WriteAllText(this.ini, File.ReadAllText(this.ini).Replace("FZSRF0=拼音码", "FZSRF0=编码").Replace("RTNRUM=100", "RTNRUM=2").Replace("IPTDRT=Y", "IPTDRT=N"));
@@ -146,12 +184,19 @@ namespace Medical.Control.DictionarySelector.Tests
             Selector popup = Popup();
             var grid = (DataGridView)Part(popup, "grdList");
             Assert.Equal("0.25g*24粒", Part(popup, "TxtBlob").Text);
+            Assert.Equal(grid.Columns["DRUGCODE"].Width, grid.Columns["RETAILPRICE"].Width);
             popup.Refresh();
             Assert.Equal(Color.FromArgb(255, 0, 0, 255), grid.Rows[1].DefaultCellStyle.ForeColor);
 
             Search(popup, 0, "p");
             Assert.Equal("5%*250ml", Part(popup, "TxtBlob").Text);
             Assert.Equal(new[] { "一次性输液器", "静脉输液费" }, ((DataTable)((DataGridView)Part(popup, "dgvDcxm")).DataSource).Rows.Cast<DataRow>().Select(r => r["XMMC00"]).OrderBy(n => n));
+            popup.Dispose();
+
+            setting.BlobField = null;
+            box = Hosted(new SelectBox { Setting = setting, ReturnObject = new Hashtable() });
+            Keyboard.Type(Part(box, "txtSelectBox"), "p");
+            Assert.Equal(2, ((DataTable)((DataGridView)Part(Popup(), "dgvDcxm")).DataSource).Rows.Count);
         }
 
         [Fact]
@@ -249,6 +294,11 @@ namespace Medical.Control.DictionarySelector.Tests
             SystemUtil.SystemParameters["XT_HISXTDBB"] = "9.0";
             box.txtDisplay_KeyUp(box.txtDisplay, new KeyEventArgs(Keys.Return));
             Assert.Equal(1, entered);
+
+            Keyboard.Press(box.txtDisplay, Keys.Return);
+            SystemUtil.SystemParameters.Remove("XT_HISXTDBB");
+            Keyboard.Press(box.txtDisplay, Keys.Return);
+            Assert.Equal(3, entered);
         }
     }
 }

@@ -117,6 +117,58 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
+        public void ShowSelectorNew_OrdinaryDictionaryWithLowerCaseFieldsAndNoBlobField_ReturnsRow()
+        {
+            SelectComponent component = Component(1);
+            component.Setting.IdField = "yfid00";
+            component.Setting.NameField = "drugname";
+            component.Setting.BlobField = null;
+            int doubleClicks = 0;
+            component.grdList_DoubleClick += (s, e) => doubleClicks++;
+            bool sameWidth = false;
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "a");
+                var grid = (DataGridView)dialog.Controls.Find("grdList", true)[0];
+                sameWidth = grid.Columns["DRUGCODE"].Width == grid.Columns["RETAILPRICE"].Width;
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape);
+            });
+            Assert.True(sameWidth);
+            Assert.Equal(1, doubleClicks);
+            Assert.Equal("XM001", component.ReturnObject["RETURNID"]);
+            Assert.Equal("阿莫西林胶囊", component.ReturnObject["RETURNNAME"]);
+
+            component.Setting.IdField = "";
+            component.Setting.SelectFieldList.ForEach(f => { f.FieldType = "1"; f.FieldName = f.FieldName.ToLower(); });
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "a");
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape);
+            });
+            Assert.Equal("YP001", component.ReturnObject["RETURNID"]);
+        }
+
+        [Fact]
+        public void ShowSelectorNew_KeepConn_DrillsIntoChildren()
+        {
+            SelectComponent component = Component(2);
+            component.Setting.KeepConn = true;
+            component.Setting.Top = "100";
+            component.Setting.WhereClause = "length(CHBH00)=5";
+            string[] children = null;
+            EditorHost.WhileModal(() => { component.ShowSelectorNew(100, 100); return 0; }, dialog =>
+            {
+                Keyboard.Type(((VocabularySelector)dialog).TxtValue, "tt");
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Return);
+                children = Terms(dialog);
+                Keyboard.Press(((VocabularySelector)dialog).TxtValue, Keys.Escape);
+            });
+            Assert.Equal(new[] { "头痛伴恶心" }, children);
+        }
+
+        [Fact]
         public void ShowSelectorNew_WithRelationTables_FollowsVwZsChgxb0AndNextCallStartsFromSettingTable()
         {
             SystemUtil.SystemParameters["ZS_SFKQXZNCH"] = "Y";

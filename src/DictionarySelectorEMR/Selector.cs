@@ -749,9 +749,9 @@ namespace Medical.Control.DictionarySelector
             {
                 int index = e.RowIndex;
 
-                this.TxtName.Text = this.grdList[nameField, index].Value.ToString();
+                this.TxtName.Text = this.grdList[nameField.ToUpper(), index].Value.ToString();
 
-                if (setting.BlobField != "")
+                if (!string.IsNullOrEmpty(setting.BlobField))
                 {
                     this.TxtBlob.Text = this.grdList[setting.BlobField, index].Value.ToString();
                 }
@@ -796,7 +796,7 @@ namespace Medical.Control.DictionarySelector
 
                 if(setting.IdField!=null&&setting.IdField!="")
                 {
-                    returnObject.Add("RETURNID", returnObject[setting.IdField]);
+                    returnObject.Add("RETURNID", returnObject[setting.IdField.ToUpper()]);
                 }
                 else
                 {
@@ -805,13 +805,14 @@ namespace Medical.Control.DictionarySelector
                     {
                         if (sfeitem.FieldType == "1") //1 为string 类型
                         {
-                            returnObject.Add("RETURNID", returnObject[sfeitem.FieldName]);
+                            returnObject.Add("RETURNID", returnObject[sfeitem.FieldName.ToUpper()]);
+                            break;
                         }
                     }
                 }
               
 
-                returnObject.Add("RETURNNAME", returnObject[setting.NameField]);
+                returnObject.Add("RETURNNAME", returnObject[setting.NameField.ToUpper()]);
 
                 //增加多选控件选择处理
                 if (returnObject[setting.NameField.ToUpper()] != null)
@@ -898,6 +899,10 @@ namespace Medical.Control.DictionarySelector
                 string txtValue = this.TxtValue.Text.Trim().ToLower();
                 DataView dv = null;
                 DataTable datatableSelector = null;
+                if (!setting.KeepConn && (dsSelector == null || dsSelector.Tables[setting.TableName] == null))
+                {
+                    LoadData(); //本地缓存数据先载入，再按录入内容过滤
+                }
                 if (!(dsSelector != null && dsSelector.Tables[setting.TableName] != null && !setting.KeepConn))
                 {
                     LoadData();
@@ -1057,7 +1062,7 @@ namespace Medical.Control.DictionarySelector
                         {
                             try
                             {
-                                this.grdList.Columns[i].Width = Convert.ToInt32(Convert.ToDecimal(fieldEntityLest[i].DisplayWidth) / Convert.ToDecimal(widthSum) * this.panelEx1.Width);
+                                c.Width = Convert.ToInt32(Convert.ToDecimal(fieldEntityLest[i].DisplayWidth) / Convert.ToDecimal(widthSum) * this.panelEx1.Width);
                             }
                             catch (Exception)
                             { }
@@ -1289,7 +1294,7 @@ namespace Medical.Control.DictionarySelector
                 }
 
                 //排序
-                if (!string.IsNullOrEmpty(setting.OrderClause.Trim()))
+                if (!string.IsNullOrWhiteSpace(setting.OrderClause))
                 {
                     cmdText += " Order by " + setting.OrderClause.Trim();
                 }

@@ -183,11 +183,11 @@ namespace Medical.Control.DictionarySelector
             {
                 int rowindex = e.RowIndex;
 
-                TxtName.Text = grdList[nameField, rowindex].Value.ToString();
+                TxtName.Text = grdList[nameField.ToUpper(), rowindex].Value.ToString();
 
 
                 //设置文本框显示(funcDispName)字段的值 
-                if (setting.BlobField != "")
+                if (!string.IsNullOrEmpty(setting.BlobField))
                 {
                     TxtBlob.Text = grdList[setting.BlobField, rowindex].Value.ToString();
                 }
@@ -232,7 +232,7 @@ namespace Medical.Control.DictionarySelector
                 //设置ID返回值
                 if (setting.IdField != null && setting.IdField != "")
                 {
-                    returnObject.Add("RETURNID", returnObject[setting.IdField]);
+                    returnObject.Add("RETURNID", returnObject[setting.IdField.ToUpper()]);
                 }
                 else
                 {
@@ -240,14 +240,15 @@ namespace Medical.Control.DictionarySelector
                     {
                         if (field.FieldType == "1")
                         {
-                            returnObject.Add("RETURNID", returnObject[field.FieldName]);
+                            returnObject.Add("RETURNID", returnObject[field.FieldName.ToUpper()]);
+                            break;
                         }
                     }
                 }
 
 
                 //设置名称返回值
-                returnObject.Add("RETURNNAME", returnObject[setting.NameField]);
+                returnObject.Add("RETURNNAME", returnObject[setting.NameField.ToUpper()]);
                 if (returnObject[setting.NameField.ToUpper()] != null)
                 {
 
@@ -322,7 +323,7 @@ namespace Medical.Control.DictionarySelector
                 }
                 else
                 {
-                    dz = OracleDataAccess.ExecuteDataSet("select chbh00 from ZS_ZNCHB0 where XSNR00='" + this.returnObject["XSNR00"].ToString().Replace("'", "''") + "'").Tables[0];
+                    dz = OracleDataAccess.ExecuteDataSet("select chbh00 from ZS_ZNCHB0 where XSNR00='" + Convert.ToString(this.returnObject["XSNR00"]).Replace("'", "''") + "'").Tables[0];
 
                     tableno = 2;
                 }
@@ -358,7 +359,7 @@ namespace Medical.Control.DictionarySelector
                     }
                     else
                     {
-                        this.setting.WhereClause = " chbh00 like '" + dz.Rows[0]["CHBH00"].ToString().Replace("'", "''") + "%'  and  len(chbh00)=" + (dz.Rows[0]["CHBH00"].ToString() + "_____").Length + " ";
+                        this.setting.WhereClause = " chbh00 like '" + dz.Rows[0]["CHBH00"].ToString().Replace("'", "''") + "%'  and  " + (this.setting.KeepConn ? "length" : "len") + "(chbh00)=" + (dz.Rows[0]["CHBH00"].ToString() + "_____").Length + " ";
 
                         dz1 = OracleDataAccess.ExecuteDataSet("select chbh00 from ZS_ZNCHB0 where chbh00 like '" + dz.Rows[0]["CHBH00"].ToString().Replace("'", "''") + "_____' ").Tables[0];
 
@@ -485,8 +486,8 @@ namespace Medical.Control.DictionarySelector
                 // 创建表数据视图
                 DataView dataView = new DataView(table);
 
-                //生成查询语句
-                if (setting.WhereClause != null && setting.WhereClause != "")
+                //生成查询语句（保持连接时条件已在数据库查询中）
+                if (setting.WhereClause != null && setting.WhereClause != "" && !setting.KeepConn)
                 {
                     dataView.RowFilter = setting.WhereClause;
                 }
@@ -601,7 +602,7 @@ namespace Medical.Control.DictionarySelector
                     {
                         if (column.Visible && column.HeaderText == showcolumns[in1].FieldCaption)
                         {
-                            grdList.Columns[in1].Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[in1].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * (decimal)(this.Width));
+                            column.Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[in1].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * (decimal)(this.Width));
 
                             break;
 

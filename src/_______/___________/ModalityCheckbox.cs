@@ -570,7 +570,8 @@ namespace Medical.Control.DictionarySelector
         /// </summary>
         private void txtDisplay_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            //XT_HISXTDBB 为 9.0 时在按下时触发，否则在抬起时触发（txtDisplay_KeyUp）
+            if (e.KeyData == Keys.Return && Medical.Common.Util.SystemUtil.GetSystemParameter("XT_HISXTDBB") == "9.0")
             {
                 if (OnKeyEnterDownHandler != null)
                 {
