@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -49,6 +50,7 @@ namespace Medical.Control.DictionarySelector.Tests
                 SelectorSize = new Size(500, 300),
                 Remark = "测试",
                 IdField = "YFID00",
+                NameField = "DRUGNAME",
                 BlobField = "SPECIFICATION",
                 ColorField = "COLOUR",
                 FieldList = new List<FieldEntity> { new FieldEntity("DRUGCODE", "编码", 60, true), new FieldEntity("DRUGNAME", "药品名称", 120, false) },
@@ -81,6 +83,7 @@ namespace Medical.Control.DictionarySelector.Tests
             SelectSettingEntity stored = handler.GetSettingById(id);
             Assert.Equal(new object[] { "DrugInfo", "STOCKAMOUNT > 0", "DRUGCODE", SelectMatch.DimMatch, new Size(500, 300), "测试", "YFID00", "SPECIFICATION", "COLOUR" },
                 new object[] { stored.TableName, stored.WhereClause, stored.OrderClause, stored.SelectMatch, stored.SelectorSize, stored.Remark, stored.IdField, stored.BlobField, stored.ColorField });
+            Assert.Equal("DRUGNAME", stored.NameField);
             Assert.Equal(new[] { "DRUGCODE 编码 60 True", "DRUGNAME 药品名称 120 False" }, stored.FieldList.Select(f => f.FieldName + " " + f.FieldCaption + " " + f.DisplayWidth + " " + f.Visible));
             Assert.Equal(new[] { "DRUGCODE 1 False", "PINYINCODE 2 True" }, stored.SelectFieldList.Select(f => f.FieldName + " " + f.FieldType + " " + f.Selected));
 
@@ -91,7 +94,9 @@ namespace Medical.Control.DictionarySelector.Tests
             changed.BlobField = "";
             Database.Connect();
             handler.ChangeSetting(changed);
+            Assert.Equal(ConnectionState.Closed, OracleDataAccess.GetConnection().State);
             stored = handler.GetSettingById(id);
+            Assert.Equal("DRUGNAME", stored.NameField);
             Assert.Equal(SelectMatch.FrontMatch, stored.SelectMatch);
             Assert.Equal(new[] { "DRUGCODE" }, stored.FieldList.Select(f => f.FieldName));
             Assert.Equal("", stored.BlobField);
@@ -110,6 +115,17 @@ namespace Medical.Control.DictionarySelector.Tests
             Database.Connect();
             Assert.ThrowsAny<Exception>(() => handler.AddSetting(setting));
             Assert.DoesNotContain(handler.GetSettingList(), s => s.Name == name);
+        }
+
+        [Fact]
+        public void ExecuteUpdatableDataSet_AdapterKeepsItsQueryAfterOtherQueries()
+        {
+            Database.Connect();
+            DataSet dataSet = new DataSet();
+            System.Data.Common.DataAdapter adapter = new System.Data.OracleClient.OracleDataAdapter();
+            OracleDataAccess.ExecuteUpdatableDataSet("select * from BM_ZSK000", "BM_ZSK000", ref dataSet, ref adapter);
+            OracleDataAccess.ExecuteDataSet("select * from BM_FZSRF0");
+            Assert.Equal("select * from BM_ZSK000", ((System.Data.OracleClient.OracleDataAdapter)adapter).SelectCommand.CommandText);
         }
 
         [Fact]

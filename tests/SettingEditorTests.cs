@@ -13,6 +13,8 @@ namespace Medical.Control.DictionarySelector.Tests
             Database.Connect();
             var box = new SelectBox();
             string[] tables = null, preselected = null;
+            bool stayedOpen = false;
+            var watcher = new MessageBoxWatcher();
             var setting = (SelectSettingEntity)new EditorHost(box).EditSetting(dialog =>
             {
                 var cmbTable = EditorHost.Find<ComboBox>(dialog, "cmbTable");
@@ -23,11 +25,21 @@ namespace Medical.Control.DictionarySelector.Tests
                 EditorHost.Find<ComboBox>(dialog, "cmbFieldName").SelectedItem = "RETAILPRICE";
                 EditorHost.Find<Button>(dialog, "btnAddFiled").PerformClick();
                 EditorHost.Find<RadioButton>(dialog, "radMatch2").Checked = true;
+                EditorHost.Find<System.Windows.Forms.Control>(dialog, "txtWhere").Text = "PINYINCODE like 'a%'";
+                EditorHost.Find<System.Windows.Forms.Control>(dialog, "txtWidth").Text = "1 2";
+                EditorHost.Find<System.Windows.Forms.Control>(dialog, "txtHeight").Text = "300";
+                EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
+                Application.DoEvents();
+                stayedOpen = dialog.Visible && dialog.DialogResult == DialogResult.None;
                 EditorHost.Find<System.Windows.Forms.Control>(dialog, "txtWidth").Text = "500";
                 EditorHost.Find<System.Windows.Forms.Control>(dialog, "txtHeight").Text = "300";
                 EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
             });
 
+            watcher.Dispose();
+            Assert.True(stayedOpen);
+            Assert.Single(watcher.Texts);
+            Assert.Equal("PINYINCODE like 'a%'", setting.WhereClause);
             Assert.Equal(new[] { "DrugInfo", "ZS_ZNCHB0" }, tables);
             Assert.Equal(new[] { "DRUGCODE", "PINYINCODE", "WUBICODE", "DRUGNAME", "SPECIFICATION", "COLOUR", "YFID00" }, preselected);
             Assert.Equal("DrugInfo", setting.TableName);
@@ -53,20 +65,24 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void FrmSelectorSetting_OkWithoutTable_SaysSoAndStaysOpen()
+        public void FrmSelectorSetting_WithoutSetting_OkWithoutTableSaysSoAndChoosingTableLoadsFields()
         {
             Database.Connect();
             bool stayedOpen = false;
+            string codeField = null;
             using (var watcher = new MessageBoxWatcher())
             {
-                object result = new EditorHost(new SelectBox()).EditSetting(dialog =>
+                object result = new EditorHost(new SelectBox { Setting = null }).EditSetting(dialog =>
                 {
                     EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
                     stayedOpen = dialog.Visible && dialog.DialogResult == DialogResult.None;
+                    EditorHost.Find<ComboBox>(dialog, "cmbTable").SelectedItem = "DrugInfo";
+                    codeField = EditorHost.Find<ComboBox>(dialog, "cmbCodeField").Text;
                     dialog.DialogResult = DialogResult.Cancel;
                 });
                 Assert.Contains("请输入表名称", watcher.Texts);
                 Assert.True(stayedOpen);
+                Assert.Equal("DRUGCODE", codeField);
             }
         }
 
@@ -95,9 +111,10 @@ namespace Medical.Control.DictionarySelector.Tests
                     EditorHost.Find<CheckBox>(dialog, "chkCom").Checked = true;
                     EditorHost.Find<ComboBox>(dialog, "cmbHideName").Text = "DRUGCODE";
                     EditorHost.Find<ComboBox>(dialog, "cmbDisplayName1").Text = "DRUGNAME";
+                    EditorHost.Find<TextBox>(dialog, "txtWhere").Text = "where DRUGCODE <> 'yp009'";
                     EditorHost.Find<Button>(dialog, "btnSubmit").PerformClick();
                 });
-                Assert.Equal(new[] { "False" }, watcher.Texts);
+                Assert.Empty(watcher.Texts);
             }
 
             Assert.Equal("药品信息", chineseName);
@@ -106,6 +123,7 @@ namespace Medical.Control.DictionarySelector.Tests
             Assert.Contains(setting.FieldList, f => f.FieldName == "DRUGNAME" && f.FieldCaption == "药品名称");
             Assert.True(setting.BlnCheck);
             Assert.Equal("DRUGCODE DRUGNAME", setting.HideField + " " + setting.DisplayField1);
+            Assert.Equal("DRUGCODE <> 'yp009'", setting.WhereClause);
         }
 
         [Fact]

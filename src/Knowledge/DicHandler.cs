@@ -240,6 +240,24 @@ namespace Medical.Control.DictionarySelector
                 paraFz0[9] = new OracleParameter(":Remark", setting.Remark);
                 OracleDataAccess.ExecuteNoneQuery(strSql.ToString(), paraFz0);
 
+                //添加名称字段
+                if (setting.NameField != "")
+                {
+                    strSql = new StringBuilder();
+                    strSql.Append("insert into BM_FZSRF1(PZID00,XSXH00,ZDMC00,ZDBT00,ZDKD00,SFKJ00,ZDLX00,SFXZ00)");
+                    strSql.Append(" values(:ConfigId,:SortNumber,:FieldName,:FieldCaption,:DisplayWidth,:IsVisible,:FieldType,:Selected)");
+                    OracleParameter[] paraFz1 = new OracleParameter[8];
+                    paraFz1[0] = new OracleParameter(":ConfigId", configId);
+                    paraFz1[1] = new OracleParameter(":SortNumber", 99);
+                    paraFz1[2] = new OracleParameter(":FieldName", setting.NameField);
+                    paraFz1[3] = new OracleParameter(":FieldCaption", "名称");
+                    paraFz1[4] = new OracleParameter(":DisplayWidth", 10);
+                    paraFz1[5] = new OracleParameter(":IsVisible", "0");
+                    paraFz1[6] = new OracleParameter(":FieldType", "4");
+                    paraFz1[7] = new OracleParameter(":Selected", "0");
+                    OracleDataAccess.ExecuteDataSet(strSql.ToString(), paraFz1);
+                }
+
                 //添加主键字段
                 if (setting.IdField != "")
                 {
@@ -419,6 +437,24 @@ namespace Medical.Control.DictionarySelector
                 paraFj2[9] = new OracleParameter(":Remark", setting.Remark);
                 OracleDataAccess.ExecuteNoneQuery(strSql.ToString(), paraFj2);
 
+                //处理名称字段
+                if (setting.NameField != "")
+                {
+                    strSql = new StringBuilder();
+                    strSql.Append("insert into BM_FZSRF1(PZID00,XSXH00,ZDMC00,ZDBT00,ZDKD00,SFKJ00,ZDLX00,SFXZ00)");
+                    strSql.Append(" values(:ConfigId,:SortNumber,:FieldName,:FieldCaption,:DisplayWidth,:IsVisible,:FieldType,:Selected)");
+                    OracleParameter[] paraFj3 = new OracleParameter[8];
+                    paraFj3[0] = new OracleParameter(":ConfigId", configId);
+                    paraFj3[1] = new OracleParameter(":SortNumber", 99);
+                    paraFj3[2] = new OracleParameter(":FieldName", setting.NameField);
+                    paraFj3[3] = new OracleParameter(":FieldCaption", "名称");
+                    paraFj3[4] = new OracleParameter(":DisplayWidth", 10);
+                    paraFj3[5] = new OracleParameter(":IsVisible", "0");
+                    paraFj3[6] = new OracleParameter(":FieldType", "4");
+                    paraFj3[7] = new OracleParameter(":Selected", "0");
+                    OracleDataAccess.ExecuteDataSet(strSql.ToString(), paraFj3);
+                }
+
                 //处理主键字段
                 if (setting.IdField != "")
                 {
@@ -539,6 +575,10 @@ namespace Medical.Control.DictionarySelector
             {
                 OracleDataAccess.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                OracleDataAccess.CloseConnection();
             }
         }
 

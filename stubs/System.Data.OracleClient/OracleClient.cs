@@ -303,6 +303,21 @@ namespace System.Data.OracleClient
             set { this.Transaction = (OracleTransaction)value; }
         }
 
+        /// <summary>
+        /// 复制命令：文本、类型、连接、事务和参数（参数也复制，互不影响）
+        /// </summary>
+        public OracleCommand Clone()
+        {
+            OracleCommand clone = new OracleCommand(this.CommandText, this.Connection);
+            clone.CommandType = this.CommandType;
+            clone.Transaction = this.Transaction;
+            foreach (DbParameter parameter in this.parameters)
+            {
+                clone.Parameters.Add(new OracleParameter(parameter.ParameterName, parameter.Value));
+            }
+            return clone;
+        }
+
         public override void Cancel()
         {
         }

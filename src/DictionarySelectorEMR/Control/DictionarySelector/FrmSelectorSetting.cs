@@ -50,6 +50,7 @@ namespace Medical.Control.DictionarySelector
                 radMatch1.Checked = true;
                 cmbFieldVisible.SelectedIndex = 0;
                 txtDisplayWidth.Text = "80";
+                loading = false;
             }
             else
             {
@@ -365,7 +366,6 @@ namespace Medical.Control.DictionarySelector
                         return;
                     }
                 }
-                DialogResult = DialogResult.OK;
 
                 #region 封装辅助输入法参数
                 settingEntity = new SelectSettingEntity();
@@ -374,7 +374,7 @@ namespace Medical.Control.DictionarySelector
                 settingEntity.IdField = cmbIdField.Text.Trim();
                 settingEntity.BlobField = cmbBlobField.Text.Trim();
                 settingEntity.ColorField = cmbColorField.Text.Trim();
-                settingEntity.WhereClause = txtWhere.Text.Trim().ToUpper().StartsWith("WHERE") ? txtWhere.Text.Trim().Substring(5) : txtWhere.Text.ToUpper();
+                settingEntity.WhereClause = txtWhere.Text.Trim().ToUpper().StartsWith("WHERE") ? txtWhere.Text.Trim().Substring(5) : txtWhere.Text;
 
 
                 string[] temp = txtOrder.Text.ToUpper().Split(new char[] { ',' });
@@ -575,6 +575,7 @@ namespace Medical.Control.DictionarySelector
 
                 settingEntity.SelectorSize = new Drawing.Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
                 #endregion
+                DialogResult = DialogResult.OK;
             }
             catch (Exception exp)
             {

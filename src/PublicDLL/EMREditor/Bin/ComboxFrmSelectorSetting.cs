@@ -187,7 +187,6 @@ namespace Medical.Control.DictionarySelector
                 this.ckcPage.Checked = settingEntity.PageFlag;
 
                 //获取下拉框信息
-                MessageBox.Show(setting.BlnCheck.ToString()+setting.HideField);
                 openCheckEnable(setting.BlnCheck);
                 if (setting.BlnCheck)
                 {
@@ -863,7 +862,7 @@ namespace Medical.Control.DictionarySelector
             settingEntity.IdField = this.cmbIdField.Text.Trim();
             settingEntity.BlobField = this.cmbBlobField.Text.Trim();
             settingEntity.ColorField = this.cmbColorField.Text.Trim();
-            settingEntity.WhereClause = this.txtWhere.Text.ToUpper().Replace("WHERE", "").Trim();
+            settingEntity.WhereClause = this.txtWhere.Text.Trim().ToUpper().StartsWith("WHERE") ? this.txtWhere.Text.Trim().Substring(5).Trim() : this.txtWhere.Text.Trim();
             settingEntity.OrderClause = this.txtOrder.Text.ToUpper().Replace("ORDER", "").Trim();
             settingEntity.Displayname = this.txtdisplayname.Text.Trim();
 

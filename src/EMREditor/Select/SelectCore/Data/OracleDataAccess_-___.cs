@@ -479,7 +479,7 @@ namespace Medical.Control.DictionarySelector.Data
                 if (connection.State == ConnectionState.Closed)
                     connection.Open();
 
-                ((OracleDataAdapter)adapter).SelectCommand = command;
+                ((OracleDataAdapter)adapter).SelectCommand = command.Clone(); //适配器用自己的命令，之后的查询不会改动它
                 OracleCommandBuilder builder = new OracleCommandBuilder((OracleDataAdapter)adapter);
                 ((OracleDataAdapter)adapter).Fill(dataSet, dataTableName);
             }
@@ -509,7 +509,7 @@ namespace Medical.Control.DictionarySelector.Data
                 if (connection.State == ConnectionState.Closed)
                     connection.Open();
 
-                ((OracleDataAdapter)adapter).SelectCommand = command;
+                ((OracleDataAdapter)adapter).SelectCommand = command.Clone(); //适配器用自己的命令，之后的查询不会改动它
                 OracleCommandBuilder builder = new OracleCommandBuilder((OracleDataAdapter)adapter);
                 ((OracleDataAdapter)adapter).Fill(dataSet, dataTableName);
             }
