@@ -285,7 +285,7 @@ namespace Medical.Control.DictionarySelector.Tests
         }
 
         [Fact]
-        public void MultiSelectBox_EnterRaisesKeyEnterDownUnlessHisVersionIs90()
+        public void MultiSelectBox_EnterRaisesKeyEnterDownOnce_OnKeyUpUnlessHisVersionIs90()
         {
             var box = new MultiSelectBox();
             int entered = 0;
