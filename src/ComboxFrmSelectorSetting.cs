@@ -104,28 +104,28 @@ namespace Medical.Control.DictionarySelector
                 List<SelectFieldEntity> selectFieldList = settingEntity.SelectFieldList;
                 if (selectFieldList != null && selectFieldList.Count > 0)
                 {
-                    SelectFieldEntity six = selectFieldList[0];
-                    if (six.Selected)
+                    SelectFieldEntity selectFieldEntity = selectFieldList[0];
+                    if (selectFieldEntity.Selected)
                     {
                         radCodeField.Checked = true;
                     }
-                    cmbCodeField.Text = six.FieldName;
+                    cmbCodeField.Text = selectFieldEntity.FieldName;
 
-                    six = selectFieldList[1];
-                    this.cmbPinYinField.Text = six.FieldName;
-                    if (six.Selected)
+                    selectFieldEntity = selectFieldList[1];
+                    this.cmbPinYinField.Text = selectFieldEntity.FieldName;
+                    if (selectFieldEntity.Selected)
                     {
                         radPinYinField.Checked = true;
                     }
-                    six = selectFieldList[2];
-                    this.cmbWuBiField.Text = six.FieldName;
-                    if (six.Selected)
+                    selectFieldEntity = selectFieldList[2];
+                    this.cmbWuBiField.Text = selectFieldEntity.FieldName;
+                    if (selectFieldEntity.Selected)
                     {
                         radWuBiField.Checked = true;
                     }
-                    six = selectFieldList[3];
-                    this.cmbNameField.Text = six.FieldName;
-                    if (six.Selected)
+                    selectFieldEntity = selectFieldList[3];
+                    this.cmbNameField.Text = selectFieldEntity.FieldName;
+                    if (selectFieldEntity.Selected)
                     {
                         radNameField.Checked = true;
                     }
@@ -488,12 +488,12 @@ namespace Medical.Control.DictionarySelector
                     }
                     for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                     {
-                        DataRow dgv = ds.Tables[0].Rows[j];
-                        string codeName = Convert.ToString(dgv["column_name"]);
+                        DataRow dr = ds.Tables[0].Rows[j];
+                        string codeName = Convert.ToString(dr["column_name"]);
                         string cName = "";
-                        if (dgv["comments"] != System.DBNull.Value)
+                        if (dr["comments"] != System.DBNull.Value)
                         {
-                            cName = Convert.ToString(dgv["comments"]);
+                            cName = Convert.ToString(dr["comments"]);
                         }
                         this.cmbValueField_Tree.Items.Add(codeName);
                         this.cmbNameField_Tree.Items.Add(codeName);
@@ -582,12 +582,12 @@ namespace Medical.Control.DictionarySelector
                     }
                     for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                     {
-                        DataRow dgv = ds.Tables[0].Rows[j];
-                        string codeName = Convert.ToString(dgv["column_name"]);
+                        DataRow dr = ds.Tables[0].Rows[j];
+                        string codeName = Convert.ToString(dr["column_name"]);
                         string cName = "";
-                        if (dgv["comments"] != System.DBNull.Value)
+                        if (dr["comments"] != System.DBNull.Value)
                         {
-                            cName = Convert.ToString(dgv["comments"]);
+                            cName = Convert.ToString(dr["comments"]);
                         }
                         this.cmbCodeField.Items.Add(codeName);
                         this.cmbNameField.Items.Add(codeName);
@@ -868,54 +868,54 @@ namespace Medical.Control.DictionarySelector
 
             settingEntity.Top = this.txttop.Text;
             settingEntity.KeepConn = this.keepconnection.Checked;
-            List<SelectFieldEntity> aa = new List<SelectFieldEntity>();
-            SelectFieldEntity six = new SelectFieldEntity();
-            six.FieldName = cmbCodeField.Text;
-            six.FieldCaption = "编码";
-            six.Visible = false;
-            six.DisplayWidth = 80;
+            List<SelectFieldEntity> selectFieldList = new List<SelectFieldEntity>();
+            SelectFieldEntity selectFieldEntity = new SelectFieldEntity();
+            selectFieldEntity.FieldName = cmbCodeField.Text;
+            selectFieldEntity.FieldCaption = "编码";
+            selectFieldEntity.Visible = false;
+            selectFieldEntity.DisplayWidth = 80;
             if (radCodeField.Checked)
             {
-                six.Selected = true;
+                selectFieldEntity.Selected = true;
             }
-            aa.Add(six);
+            selectFieldList.Add(selectFieldEntity);
 
 
-            six = new SelectFieldEntity();
-            six.FieldName = cmbPinYinField.Text;
-            six.FieldCaption = "拼音码";
-            six.Visible = false;
-            six.DisplayWidth = 80;
+            selectFieldEntity = new SelectFieldEntity();
+            selectFieldEntity.FieldName = cmbPinYinField.Text;
+            selectFieldEntity.FieldCaption = "拼音码";
+            selectFieldEntity.Visible = false;
+            selectFieldEntity.DisplayWidth = 80;
             if (radPinYinField.Checked)
             {
-                six.Selected = true;
+                selectFieldEntity.Selected = true;
             }
-            aa.Add(six);
+            selectFieldList.Add(selectFieldEntity);
 
-            six = new SelectFieldEntity();
-            six.FieldName = cmbWuBiField.Text;
-            six.FieldCaption = "五笔码";
-            six.Visible = false;
-            six.DisplayWidth = 80;
+            selectFieldEntity = new SelectFieldEntity();
+            selectFieldEntity.FieldName = cmbWuBiField.Text;
+            selectFieldEntity.FieldCaption = "五笔码";
+            selectFieldEntity.Visible = false;
+            selectFieldEntity.DisplayWidth = 80;
             if (radWuBiField.Checked)
             {
-                six.Selected = true;
+                selectFieldEntity.Selected = true;
             }
-            aa.Add(six);
+            selectFieldList.Add(selectFieldEntity);
 
-            six = new SelectFieldEntity();
-            six.FieldName = cmbNameField.Text;
-            six.FieldCaption = "名称";
-            six.Visible = false;
-            six.DisplayWidth = 80;
+            selectFieldEntity = new SelectFieldEntity();
+            selectFieldEntity.FieldName = cmbNameField.Text;
+            selectFieldEntity.FieldCaption = "名称";
+            selectFieldEntity.Visible = false;
+            selectFieldEntity.DisplayWidth = 80;
             if (radNameField.Checked)
             {
-                six.Selected = true;
+                selectFieldEntity.Selected = true;
             }
-            aa.Add(six);
-            settingEntity.SelectFieldList = aa;
+            selectFieldList.Add(selectFieldEntity);
+            settingEntity.SelectFieldList = selectFieldList;
 
-            List<FieldEntity> bb = new List<FieldEntity>();
+            List<FieldEntity> fieldList = new List<FieldEntity>();
             foreach (DataGridViewRow dgr in grdFieldList.Rows)
             {
                 FieldEntity fe = new FieldEntity();
@@ -923,17 +923,17 @@ namespace Medical.Control.DictionarySelector
                 fe.FieldCaption = (string)dgr.Cells[1].Value;
                 fe.DisplayWidth = Convert.ToInt32(dgr.Cells[2].Value);
                 fe.Visible = Convert.ToBoolean(dgr.Cells[3].Value);
-                bb.Add(fe);
+                fieldList.Add(fe);
             }
             //显示情况
             bool blnExists = false;
-            for (int i = aa.Count - 1; i >= 0; i--)
+            for (int i = selectFieldList.Count - 1; i >= 0; i--)
             {
-                six = (SelectFieldEntity)aa[i];
+                selectFieldEntity = (SelectFieldEntity)selectFieldList[i];
                 blnExists = false;
-                foreach (FieldEntity fe in bb)
+                foreach (FieldEntity fe in fieldList)
                 {
-                    if (six.FieldName.ToLower() == fe.FieldName.ToLower())
+                    if (selectFieldEntity.FieldName.ToLower() == fe.FieldName.ToLower())
                     {
                         blnExists = true;
                         break;
@@ -941,13 +941,13 @@ namespace Medical.Control.DictionarySelector
                 }
                 if (!blnExists)
                 {
-                    bb.Insert(1, (FieldEntity)six);
+                    fieldList.Insert(1, (FieldEntity)selectFieldEntity);
                 }
             }
             if (settingEntity.IdField != "")
             {
                 blnExists = false;
-                foreach (FieldEntity fe in bb)
+                foreach (FieldEntity fe in fieldList)
                 {
                     if (settingEntity.IdField.ToLower() == fe.FieldName.ToLower())
                     {
@@ -962,13 +962,13 @@ namespace Medical.Control.DictionarySelector
                     fe.FieldCaption = "ID";
                     fe.DisplayWidth = 80;
                     fe.Visible = false;
-                    bb.Add(fe);
+                    fieldList.Add(fe);
                 }
             }
             if (settingEntity.BlobField != "")
             {
                 blnExists = false;
-                foreach (FieldEntity fe in bb)
+                foreach (FieldEntity fe in fieldList)
                 {
                     if (settingEntity.BlobField.ToLower() == fe.FieldName.ToLower())
                     {
@@ -983,13 +983,13 @@ namespace Medical.Control.DictionarySelector
                     fe.FieldCaption = settingEntity.Displayname;
                     fe.DisplayWidth = 80;
                     fe.Visible = false;
-                    bb.Add(fe);
+                    fieldList.Add(fe);
                 }
             }
             if (settingEntity.ColorField != "")
             {
                 blnExists = false;
-                foreach (FieldEntity fe in bb)
+                foreach (FieldEntity fe in fieldList)
                 {
                     if (settingEntity.ColorField.ToLower() == fe.FieldName.ToLower())
                     {
@@ -1004,11 +1004,11 @@ namespace Medical.Control.DictionarySelector
                     fe.FieldCaption = "颜色值";
                     fe.DisplayWidth = 80;
                     fe.Visible = false;
-                    bb.Add(fe);
+                    fieldList.Add(fe);
                 }
             }
 
-            settingEntity.FieldList = bb;
+            settingEntity.FieldList = fieldList;
 
             if (radMatch1.Checked)
             {

@@ -100,11 +100,11 @@ namespace Medical.Control.DictionarySelector
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            IWindowsFormsEditorService service1 = null;
+            IWindowsFormsEditorService edSvc = null;
             if ((context != null) && (context.Instance != null) && (provider != null))
             {
-                service1 = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-                if (service1 != null)
+                edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+                if (edSvc != null)
                 {
                     ComboxSelectBox component = (ComboxSelectBox)context.Instance;
                     ComboxFrmSelectorSetting settingForm = new ComboxFrmSelectorSetting(component.Setting);

@@ -560,19 +560,19 @@ namespace Medical.Control.DictionarySelector
 
                 List<FieldEntity> showcolumns = new List<FieldEntity>();
 
-                for (int in1 = 0; in1 < table.Columns.Count; in1++)
+                for (int columni = 0; columni < table.Columns.Count; columni++)
                 {
-                    bool b = false;
+                    bool isSelected = false;
 
                     foreach (FieldEntity field in fieldList)
                     {
-                        if (field.FieldName.ToLower() == table.Columns[in1].ColumnName.ToLower())
+                        if (field.FieldName.ToLower() == table.Columns[columni].ColumnName.ToLower())
                         {
-                            grdList.Columns[in1].HeaderText = field.FieldCaption;
+                            grdList.Columns[columni].HeaderText = field.FieldCaption;
 
-                            if (grdList.Columns[in1].Visible)
+                            if (grdList.Columns[columni].Visible)
                             {
-                                grdList.Columns[in1].Visible = field.Visible;
+                                grdList.Columns[columni].Visible = field.Visible;
 
                                 if(field.Visible)
                                 {
@@ -583,26 +583,26 @@ namespace Medical.Control.DictionarySelector
 
                             }
 
-                            b = true;
+                            isSelected = true;
 
                             break;
                         }
                     }
 
-                    if (!b)
+                    if (!isSelected)
                     {
-                        grdList.Columns[in1].Visible = false;
+                        grdList.Columns[columni].Visible = false;
                     }
                 }
 
                 // 设置单元格显示宽度
-                for (int in1 = 0; in1 < showcolumns.Count; in1++)
+                for (int i = 0; i < showcolumns.Count; i++)
                 {
                     foreach (DataGridViewColumn column in grdList.Columns)
                     {
-                        if (column.Visible && column.HeaderText == showcolumns[in1].FieldCaption)
+                        if (column.Visible && column.HeaderText == showcolumns[i].FieldCaption)
                         {
-                            column.Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[in1].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * (decimal)(this.Width));
+                            column.Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[i].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * (decimal)(this.Width));
 
                             break;
 
@@ -1038,12 +1038,12 @@ namespace Medical.Control.DictionarySelector
         /// <returns></returns>
         private bool IsSelectedColumn(DataColumn column)
         {
-            bool b = false;
+            bool isSelectedColumn = false;
             foreach (FieldEntity fieldEntity in fieldList)
             {
                 if (column.ColumnName.ToLower() == fieldEntity.FieldName.ToLower())
                 {
-                    b = true;
+                    isSelectedColumn = true;
 
                     column.Caption = fieldEntity.FieldCaption;
 
@@ -1051,21 +1051,21 @@ namespace Medical.Control.DictionarySelector
                 }
             }
 
-            if (!b)
+            if (!isSelectedColumn)
             {
                 //判断显示字段
                 if (setting.BlobField != null && column.ColumnName.ToLower() == setting.BlobField.ToLower())
                 {
-                    b = true;
+                    isSelectedColumn = true;
                 }
                 //判断颜色字段
                 else if (setting.ColorField != null && column.ColumnName.ToLower() == setting.ColorField.ToLower())
                 {
-                    b = true;
+                    isSelectedColumn = true;
                 }
             }
 
-            return b;
+            return isSelectedColumn;
         }
 
         /// <summary>
@@ -1438,18 +1438,18 @@ namespace Medical.Control.DictionarySelector
 
                             if (colour.Contains("$"))
                             {
-                                string xr_4 = colour.Substring(1, 2);
-                                string xr_5 = colour.Substring(colour.Length - 2, 2);
-                                string xr_6 = colour.Substring(3, 2);
-                                colour = "#" + xr_5 + xr_6 + xr_4;
+                                string blue = colour.Substring(1, 2);
+                                string red = colour.Substring(colour.Length - 2, 2);
+                                string green = colour.Substring(3, 2);
+                                colour = "#" + red + green + blue;
                             }
                             else
                             {
                                 colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16);
-                                string xr_1 = colour.Substring(0, 2);
-                                string xr_2 = colour.Substring(colour.Length - 2, 2);
-                                string xr_3 = colour.Substring(2, 2);
-                                colour = "#" + xr_2 + xr_3 + xr_1;
+                                string blue = colour.Substring(0, 2);
+                                string red = colour.Substring(colour.Length - 2, 2);
+                                string green = colour.Substring(2, 2);
+                                colour = "#" + red + green + blue;
                             }
                             Color colors = ColorTranslator.FromHtml(colour);
                             defColor = this.grdList.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(255, colors);

@@ -527,16 +527,16 @@ namespace Medical.Control.DictionarySelector.Data
         public static int NextSequenceNumber(string sequence)
         {
             int sequenceNumber = 0;
-            DataSet dt = null;
+            DataSet ds = null;
 
             try
             {
                 if (sequence == null || !Regex.IsMatch(sequence, @"^[A-Za-z_][A-Za-z0-9_$#]*(\.[A-Za-z_][A-Za-z0-9_$#]*)?$"))
                     throw new ArgumentException("序列名称无效", "sequence");
                 string sql = "select " + sequence + ".nextval from DUAL";
-                dt = ExecuteDataSet(sql);
-                if (dt.Tables[0].Rows.Count > 0)
-                    sequenceNumber = System.Convert.ToInt32(dt.Tables[0].Rows[0][0]);
+                ds = ExecuteDataSet(sql);
+                if (ds.Tables[0].Rows.Count > 0)
+                    sequenceNumber = System.Convert.ToInt32(ds.Tables[0].Rows[0][0]);
             }
             catch (Exception E)
             {
