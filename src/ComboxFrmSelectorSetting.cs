@@ -135,7 +135,7 @@ namespace Medical.Control.DictionarySelector
                 {
                     for (int i = 0; i < list.Count; i++)
                     {
-                        FieldEntity fie = (FieldEntity)list[i];
+                        FieldEntity fie = list[i];
                         DataGridViewRow row = new DataGridViewRow();
                         row.CreateCells(this.grdFieldList);
                         row.Cells[0].Value = fie.FieldName;
@@ -929,7 +929,7 @@ namespace Medical.Control.DictionarySelector
             bool blnExists = false;
             for (int i = selectFieldList.Count - 1; i >= 0; i--)
             {
-                selectFieldEntity = (SelectFieldEntity)selectFieldList[i];
+                selectFieldEntity = selectFieldList[i];
                 blnExists = false;
                 foreach (FieldEntity fe in fieldList)
                 {
@@ -941,7 +941,7 @@ namespace Medical.Control.DictionarySelector
                 }
                 if (!blnExists)
                 {
-                    fieldList.Insert(1, (FieldEntity)selectFieldEntity);
+                    fieldList.Insert(1, selectFieldEntity);
                 }
             }
             if (settingEntity.IdField != "")

@@ -349,7 +349,6 @@ namespace Medical.Control.DictionarySelector
 
                 if (selector == null)
                 {
-                    selector = new Selector(setting, returnObject);
                     selector = new Selector(setting, returnObject, this);
                     selector.OnValueChanged += new EventHandler(selector_OnValueChanged);
                     selector.Name = "Selector";

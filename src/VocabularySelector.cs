@@ -602,7 +602,7 @@ namespace Medical.Control.DictionarySelector
                     {
                         if (column.Visible && column.HeaderText == showcolumns[i].FieldCaption)
                         {
-                            column.Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[i].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * (decimal)(this.Width));
+                            column.Width = Convert.ToInt32((Convert.ToDecimal(showcolumns[i].DisplayWidth)) / (Convert.ToDecimal(totalwidth)) * this.Width);
 
                             break;
 

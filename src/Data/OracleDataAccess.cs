@@ -55,8 +55,7 @@ namespace Medical.Control.DictionarySelector.Data
 
             if (connectionString == "")
             {
-                Exception e = new Exception("连接字符串未初始化");
-                throw e;
+                throw new Exception("连接字符串未初始化");
             }
             try
             {
