@@ -57,17 +57,17 @@ namespace Medical.Control.DictionarySelector
                     cmbValueField_Tree.Text = settingEntity.TreeValueField;
                     txtWhere_Tree.Text = settingEntity.TreeWhereClause;
                     txtOrder_Tree.Text = settingEntity.TreeOrderClause;
-                    if (settingEntity.TreeLevelType =="1")
+                    if (settingEntity.TreeLevelType == SelectSettingEntity.LEVEL_1)
                     {
                         radLevel1_Tree.Checked = true;
                     }
-                    else if (settingEntity.TreeLevelType =="2")
+                    else if (settingEntity.TreeLevelType == SelectSettingEntity.LEVEL_2)
                     {
                         radLevel2_Tree.Checked = true;
                         cmbLevelParentField_Tree.Text = settingEntity.TreeLevelParentField;
                         cmbLevelChildField_Tree.Text = settingEntity.TreeLevelChildField;
                     }
-                    else if (settingEntity.TreeLevelType == "3")
+                    else if (settingEntity.TreeLevelType == SelectSettingEntity.LEVEL_3)
                     {
                         radLevel3_Tree.Checked = true;
                         cmbLevelField_Tree.Text = settingEntity.TreeLevelField;
@@ -1121,17 +1121,17 @@ namespace Medical.Control.DictionarySelector
 
             if (this.radLevel1_Tree.Checked)
             {
-                settingEntity.TreeLevelType = "1";
+                settingEntity.TreeLevelType = SelectSettingEntity.LEVEL_1;
             }
             else if (this.radLevel2_Tree.Checked)
             {
-                settingEntity.TreeLevelType = "2";
+                settingEntity.TreeLevelType = SelectSettingEntity.LEVEL_2;
                 settingEntity.TreeLevelParentField = cmbLevelParentField_Tree.Text.Trim();
                 settingEntity.TreeLevelChildField = cmbLevelChildField_Tree.Text.Trim();
             }
             else if (this.radLevel3_Tree.Checked)
             {
-                settingEntity.TreeLevelType = "3";
+                settingEntity.TreeLevelType = SelectSettingEntity.LEVEL_3;
                 settingEntity.TreeLevelField = cmbLevelField_Tree.Text.Trim();
                 settingEntity.TreeLevelNumber = Convert.ToInt32(numLevel_Tree.Value);
             }

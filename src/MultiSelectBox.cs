@@ -535,11 +535,11 @@ namespace Medical.Control.DictionarySelector
                 {
                     RemoveKeyValue();
                 }
-                else if ((e.KeyValue >= 48 && e.KeyValue <= 90) || e.KeyValue == 32)
+                else if ((e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.Z) || e.KeyValue == (int)Keys.Space)
                 {
                     returnObject.Clear();
                     preinput = "";
-                    if (e.KeyValue >= 65 && e.KeyValue <= 90) //该字符串为字母
+                    if (e.KeyValue >= (int)Keys.A && e.KeyValue <= (int)Keys.Z) //该字符串为字母
                     {
                         preinput = e.KeyData.ToString().ToLower();
                     }

@@ -408,7 +408,7 @@ namespace Medical.Control.DictionarySelector
                     returnObject.Clear();
 
                     preinput = "";
-                    if (e.KeyValue >= 65 && e.KeyValue <= 90)
+                    if (e.KeyValue >= (int)Keys.A && e.KeyValue <= (int)Keys.Z)
                     {
                         preinput = (e.KeyData).ToString().ToLower();
                     }
