@@ -1835,18 +1835,18 @@ namespace Medical.Control.DictionarySelector
                         {
                             if (colour.Contains("$"))
                             {
-                                string b = colour.Substring(1, 2);
-                                string r = colour.Substring(colour.Length - 2, 2);
-                                string gc = colour.Substring(3, 2);
-                                colour = "#" + r + gc + b;
+                                string blue = colour.Substring(1, 2);
+                                string red = colour.Substring(colour.Length - 2, 2);
+                                string green = colour.Substring(3, 2);
+                                colour = "#" + red + green + blue;
                             }
                             else
                             {
                                 colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16);
-                                string b = colour.Substring(0, 2);
-                                string r = colour.Substring(colour.Length - 2, 2);
-                                string gc = colour.Substring(2, 2);
-                                colour = "#" + r + gc + b;
+                                string blue = colour.Substring(0, 2);
+                                string red = colour.Substring(colour.Length - 2, 2);
+                                string green = colour.Substring(2, 2);
+                                colour = "#" + red + green + blue;
                             }
                             Color css = System.Drawing.ColorTranslator.FromHtml(colour);
                             foreColor = this.grdList.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(255, css);
