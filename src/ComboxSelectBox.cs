@@ -47,6 +47,10 @@ namespace Medical.Control.DictionarySelector
             {
                 components.Dispose();
             }
+            if (disposing && this.selector != null)
+            {
+                this.selector.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -526,9 +530,9 @@ namespace Medical.Control.DictionarySelector
 
         private void cmbSelect_SelectedValueChanged(object sender, EventArgs e)
         {
-            cmbSelect.SelectedValueChanged -= new EventHandler(cmbSelect_SelectedValueChanged);
-
             if (cmbSelect.SelectedItem == null) return;
+
+            cmbSelect.SelectedValueChanged -= new EventHandler(cmbSelect_SelectedValueChanged);
 
             returnObject.Clear();
 

@@ -190,6 +190,10 @@ namespace Medical.Control.DictionarySelector
             {
                 components.Dispose();
             }
+            if (disposing && this.selector != null)
+            {
+                this.selector.Dispose();
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()
@@ -318,7 +322,10 @@ namespace Medical.Control.DictionarySelector
         {
             try
             {
-                returnObject.Clear();
+                if (returnObject != null)
+                {
+                    returnObject.Clear();
+                }
                 ShowSelector();
             }
             catch (Exception ex)
@@ -459,13 +466,13 @@ namespace Medical.Control.DictionarySelector
                 if (results.Length > 0)
                 {
                     txtDisplay.Text = "";
-                    for (int i = 0; i < results.Length - 1; i++)
+                    for (int i = 0; i < valueList.Count; i++)
                     {
                         if (i > 0)
                         {
                             txtDisplay.Text += ";";
                         }
-                        txtDisplay.Text += results[i];
+                        txtDisplay.Text += valueList[i];
                     }
                 }
             }
@@ -493,9 +500,12 @@ namespace Medical.Control.DictionarySelector
         {
             try
             {
-                returnObject.Clear();
+                if (returnObject != null)
+                {
+                    returnObject.Clear();
+                }
                 ShowSelector();
-                if (returnObject.Count > 0)
+                if (returnObject != null && returnObject.Count > 0)
                 {
                     AddKeyValue(returnObject["RETURNID"], returnObject["RETURNNAME"]);
                 }
@@ -537,11 +547,14 @@ namespace Medical.Control.DictionarySelector
                 }
                 else if ((e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.Z) || e.KeyValue == (int)Keys.Space)
                 {
-                    returnObject.Clear();
+                    if (returnObject != null)
+                    {
+                        returnObject.Clear();
+                    }
                     preinput = "";
                     if (e.KeyValue >= (int)Keys.A && e.KeyValue <= (int)Keys.Z) //该字符串为字母
                     {
-                        preinput = e.KeyData.ToString().ToLower();
+                        preinput = e.KeyCode.ToString().ToLower();
                     }
                     if (isValidate)
                     {

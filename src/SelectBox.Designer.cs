@@ -16,6 +16,10 @@ namespace Medical.Control.DictionarySelector
             {
                 components.Dispose();
             }
+            if (disposing && this.selector != null)
+            {
+                this.selector.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -410,7 +410,7 @@ namespace Medical.Control.DictionarySelector
                     preinput = "";
                     if (e.KeyValue >= (int)Keys.A && e.KeyValue <= (int)Keys.Z)
                     {
-                        preinput = (e.KeyData).ToString().ToLower();
+                        preinput = e.KeyCode.ToString().ToLower();
                     }
                     this.ShowSelector();
                 }

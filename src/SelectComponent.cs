@@ -42,6 +42,14 @@ namespace Medical.Control.DictionarySelector
             {
                 components.Dispose();
             }
+            if (disposing && this.selector != null)
+            {
+                this.selector.Dispose();
+            }
+            if (disposing && this.Newselector != null)
+            {
+                this.Newselector.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -75,6 +83,7 @@ namespace Medical.Control.DictionarySelector
             container.Add(this);
 
             InitializeComponent();
+            this.setting = new SelectSettingEntity();
         }
 
         #region 添加可视性属性

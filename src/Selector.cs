@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using System.Data.OracleClient;
@@ -897,6 +898,7 @@ namespace Medical.Control.DictionarySelector
                 }
 
                 string txtValue = this.TxtValue.Text.Trim().ToLower();
+                string likeValue = Regex.Replace(txtValue, @"[\[\]*%]", "[$0]").Replace("'", "''"); //like 条件中的通配符与引号按原字符匹配
                 DataView dv = null;
                 DataTable datatableSelector = null;
                 if (!setting.KeepConn && (dsSelector == null || dsSelector.Tables[setting.TableName] == null))
@@ -965,22 +967,22 @@ namespace Medical.Control.DictionarySelector
                     {
                         if (dv.RowFilter != "")
                         {
-                            dv.RowFilter = dv.RowFilter + " and " + selectedField.FieldName + "  like '" + txtValue + "%'";
+                            dv.RowFilter = dv.RowFilter + " and " + selectedField.FieldName + "  like '" + likeValue + "%'";
                         }
                         else
                         {
-                            dv.RowFilter = selectedField.FieldName + " like '" + txtValue + "%'";
+                            dv.RowFilter = selectedField.FieldName + " like '" + likeValue + "%'";
                         }
                     }
                     else if (selectMatch == SelectMatch.FrontBehindMatch)
                     {
                         if (dv.RowFilter != "")
                         {
-                            dv.RowFilter = dv.RowFilter + " and " + selectedField.FieldName + "  like '%" + txtValue + "%'";
+                            dv.RowFilter = dv.RowFilter + " and " + selectedField.FieldName + "  like '%" + likeValue + "%'";
                         }
                         else
                         {
-                            dv.RowFilter = selectedField.FieldName + " like '%" + txtValue + "%'";
+                            dv.RowFilter = selectedField.FieldName + " like '%" + likeValue + "%'";
                         }
                     }
                     else if (selectMatch == SelectMatch.DimMatch)
@@ -1000,7 +1002,7 @@ namespace Medical.Control.DictionarySelector
                                 condtion.Append("  like '");
                             }
                             condtion.Append("%");
-                            condtion.Append(txtValue.Substring(i, 1));
+                            condtion.Append(Regex.Replace(txtValue.Substring(i, 1), @"[\[\]*%]", "[$0]").Replace("'", "''"));
                             condtion.Append("%'");
                         }
 
@@ -1075,7 +1077,7 @@ namespace Medical.Control.DictionarySelector
                 {
                     //设置背景颜色
                     string colour = Convert.ToString(this.grdList.CurrentRow.Cells[setting.ColorField].Value);
-                    if (colour.Length > 7)
+                    if (colour.Length >= 7)
                     {
                         int R = int.Parse(colour.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
                         int G = int.Parse(colour.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
@@ -1103,7 +1105,8 @@ namespace Medical.Control.DictionarySelector
         /// <param name="e"></param>
         private void BtnClose_Click(object sender, EventArgs e)
         {
-            if (this.OnValueChanged != null)
+            //没有选择内容时由 Selector_VisibleChanged 返回，这里不再重复触发
+            if (this.OnValueChanged != null && returnObject.Count > 1)
             {
                 if (returnObject.ContainsKey("existflag"))
                 {
@@ -1175,7 +1178,10 @@ namespace Medical.Control.DictionarySelector
             {
                 dsSelector = SelectData(field, whereClause);
                 // XML文件中的表名就是当前的表名
-                dsSelector.Tables[0].TableName = tableName;
+                if (dsSelector != null)
+                {
+                    dsSelector.Tables[0].TableName = tableName;
+                }
             }
             else
             {
@@ -1221,7 +1227,7 @@ namespace Medical.Control.DictionarySelector
                 }
             }
 
-            if (dsSelector.Tables[tableName] == null)
+            if (dsSelector == null || dsSelector.Tables[tableName] == null)
             {
                 throw new Exception("表信息错误或该表没有数据！");
             }
@@ -1842,7 +1848,7 @@ namespace Medical.Control.DictionarySelector
                             }
                             else
                             {
-                                colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16);
+                                colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16).PadLeft(6, '0');
                                 string blue = colour.Substring(0, 2);
                                 string red = colour.Substring(colour.Length - 2, 2);
                                 string green = colour.Substring(2, 2);
@@ -1867,14 +1873,15 @@ namespace Medical.Control.DictionarySelector
 
                 if (e.RowIndex != -1 && this.grdList.Rows[e.RowIndex].Selected)
                 {
-                    cellForeBrush = new SolidBrush(foreColor != Color.Empty ? foreColor : e.CellStyle.SelectionForeColor);
-                    cellBackBrush = new SolidBrush(e.CellStyle.SelectionBackColor);
+                    cellForeBrush.Color = foreColor != Color.Empty ? foreColor : e.CellStyle.SelectionForeColor;
+                    cellBackBrush.Color = e.CellStyle.SelectionBackColor;
                 }
 
                 Rectangle cellBounds = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height);
                 if (e.RowIndex == -1)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(this.grdList.RowHeadersDefaultCellStyle.BackColor), cellBounds);
+                    cellBackBrush.Color = this.grdList.RowHeadersDefaultCellStyle.BackColor;
+                    e.Graphics.FillRectangle(cellBackBrush, cellBounds);
                 }
                 else
                 {
@@ -1885,7 +1892,10 @@ namespace Medical.Control.DictionarySelector
 
                 SizeF sizeValue = e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font);
                 e.Graphics.DrawString(e.FormattedValue.ToString(), e.CellStyle.Font, cellForeBrush, new RectangleF(e.CellBounds.X, e.CellBounds.Y + (sizeValue.Height / 2) - 2, sizeValue.Width + 2, sizeValue.Height));
+                cellBackBrush.Dispose();
+                gridLinePen.Dispose();
             }
+            cellForeBrush.Dispose();
             e.Handled = true;
         }
 

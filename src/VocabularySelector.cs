@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using Medical.Control.DictionarySelector.Data;
 using Medical.Common.Util;
@@ -501,22 +502,22 @@ namespace Medical.Control.DictionarySelector
                 {
                     if (dataView.RowFilter != "")
                     {
-                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '" + searchValue.Replace("'", "''") + "%'";
+                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                     }
                     else
                     {
-                        dataView.RowFilter = selectedField.FieldName + " like '" + searchValue.Replace("'", "''") + "%'";
+                        dataView.RowFilter = selectedField.FieldName + " like '" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                     }
                 }
                 else if (selectMatch == SelectMatch.FrontBehindMatch) //前后匹配
                 {
                     if (dataView.RowFilter != "")
                     {
-                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '%" + searchValue.Replace("'", "''") + "%'";
+                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '%" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                     }
                     else
                     {
-                        dataView.RowFilter = selectedField.FieldName + " like '%" + searchValue.Replace("'", "''") + "%'";
+                        dataView.RowFilter = selectedField.FieldName + " like '%" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                     }
                 }
                 else if (selectMatch == SelectMatch.DimMatch)  //隔字匹配
@@ -536,7 +537,7 @@ namespace Medical.Control.DictionarySelector
                             dimCondition.Append("  like '");
                         }
                         dimCondition.Append("%");
-                        dimCondition.Append(searchValue.Substring(icount, 1).Replace("'", "''"));
+                        dimCondition.Append(Regex.Replace(searchValue.Substring(icount, 1), @"[\[\]*%]", "[$0]").Replace("'", "''"));
                         dimCondition.Append("%'");
                     }
                     if (dataView.RowFilter != "")
@@ -615,7 +616,7 @@ namespace Medical.Control.DictionarySelector
                     string hexColor = Convert.ToString(grdList.CurrentRow.Cells[this.setting.ColorField].Value);
 
 
-                    if (hexColor.Length > 7)
+                    if (hexColor.Length >= 7)
                     {
                         int red = int.Parse(hexColor.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
                         int green = int.Parse(hexColor.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
@@ -706,7 +707,10 @@ namespace Medical.Control.DictionarySelector
             {
                 dsSelector = SelectData(fields, whereClause);
 
-                dsSelector.Tables[0].TableName = tableName;
+                if (dsSelector != null)
+                {
+                    dsSelector.Tables[0].TableName = tableName;
+                }
             }
             else
             {
@@ -745,7 +749,7 @@ namespace Medical.Control.DictionarySelector
                 }
             }
 
-            if (dsSelector.Tables[tableName] == null)
+            if (dsSelector == null || dsSelector.Tables[tableName] == null)
             {
                 throw new Exception("表信息错误或该表没有数据！");
             }
@@ -1445,7 +1449,7 @@ namespace Medical.Control.DictionarySelector
                             }
                             else
                             {
-                                colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16);
+                                colour = System.Convert.ToString(System.Convert.ToInt64(colour), 16).PadLeft(6, '0');
                                 string blue = colour.Substring(0, 2);
                                 string red = colour.Substring(colour.Length - 2, 2);
                                 string green = colour.Substring(2, 2);
@@ -1472,8 +1476,8 @@ namespace Medical.Control.DictionarySelector
 
                 if (e.RowIndex != -1 && this.grdList.Rows[e.RowIndex].Selected)
                 {
-                    foreBrush = new SolidBrush(defColor != Color.Empty ? defColor : e.CellStyle.SelectionForeColor);
-                    backBrush = new SolidBrush(e.CellStyle.SelectionBackColor);
+                    foreBrush.Color = defColor != Color.Empty ? defColor : e.CellStyle.SelectionForeColor;
+                    backBrush.Color = e.CellStyle.SelectionBackColor;
                 }
 
                 //紧凑表格单元格拥有特殊的边框
@@ -1481,7 +1485,8 @@ namespace Medical.Control.DictionarySelector
                 //绘制单元格边框（因为网表控件比较特殊，进行自定义绘制）
                 if (e.RowIndex == -1)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(this.grdList.RowHeadersDefaultCellStyle.BackColor), cellBounds);
+                    backBrush.Color = this.grdList.RowHeadersDefaultCellStyle.BackColor;
+                    e.Graphics.FillRectangle(backBrush, cellBounds);
                 }
                 else
                 {
@@ -1493,7 +1498,10 @@ namespace Medical.Control.DictionarySelector
 
                 //绘制文本
                 e.Graphics.DrawString(e.FormattedValue.ToString(), e.CellStyle.Font, foreBrush, new RectangleF(e.CellBounds.X, e.CellBounds.Y + size.Height / 2 - 2, size.Width + 2, size.Height));
+                backBrush.Dispose();
+                gridLinePen.Dispose();
             }
+            foreBrush.Dispose();
 
             e.Handled = true;
             
