@@ -107,12 +107,13 @@ namespace Medical.Control.DictionarySelector
                 if (edSvc != null)
                 {
                     ComboxSelectBox component = (ComboxSelectBox)context.Instance;
-                    ComboxFrmSelectorSetting settingForm = new ComboxFrmSelectorSetting(component.Setting);
-
-                    if (settingForm.ShowDialog() == DialogResult.OK)
+                    using (ComboxFrmSelectorSetting settingForm = new ComboxFrmSelectorSetting(component.Setting))
                     {
-                        value = settingForm.settingEntity;
-                        return value;
+                        if (settingForm.ShowDialog() == DialogResult.OK)
+                        {
+                            value = settingForm.settingEntity;
+                            return value;
+                        }
                     }
                 }
             }

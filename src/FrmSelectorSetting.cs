@@ -168,7 +168,7 @@ namespace Medical.Control.DictionarySelector
             {
                 MessageBox.Show("数据不足！");
             }
-            else if (txtDisplayWidth.Text == "")
+            else if (!int.TryParse(txtDisplayWidth.Text, out _))
             {
                 MessageBox.Show("请输入宽度");
             }

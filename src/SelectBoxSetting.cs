@@ -524,11 +524,13 @@ namespace Medical.Control.DictionarySelector
                 {
                     // Display the user interface for it.
                     MultiSelectBox control = (MultiSelectBox)context.Instance;
-                    FrmSelectorSetting frm = new FrmSelectorSetting(control.Setting);
-                    if (frm.ShowDialog() == DialogResult.OK)
+                    using (FrmSelectorSetting frm = new FrmSelectorSetting(control.Setting))
                     {
-                        value = frm.settingEntity;
-                        return value;
+                        if (frm.ShowDialog() == DialogResult.OK)
+                        {
+                            value = frm.settingEntity;
+                            return value;
+                        }
                     }
                 }
             }

@@ -40,11 +40,13 @@ namespace Medical.Control.DictionarySelector
                 if (edit != null)
                 {
                     SelectComponent stagsSelectObject = (SelectComponent)context.Instance;
-                    FrmSelectorSetting frset = new FrmSelectorSetting(stagsSelectObject.Setting);
-                    if (frset.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    using (FrmSelectorSetting frset = new FrmSelectorSetting(stagsSelectObject.Setting))
                     {
-                        value = frset.settingEntity;
-                        return value;
+                        if (frset.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        {
+                            value = frset.settingEntity;
+                            return value;
+                        }
                     }
                 }
             }

@@ -143,6 +143,9 @@ namespace Medical.Control.DictionarySelector.Data
                 {
                     connection.Close();
                     connection.Dispose();
+                    //释放后换上同一连接字符串的新连接，之后的 Execute 方法在关闭状态下会重新打开
+                    connection = new OracleConnection(connectionString);
+                    command = new OracleCommand("", connection);
                 }
             }
             catch (Exception E)
