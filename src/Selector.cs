@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using System.Data.OracleClient;
@@ -898,7 +897,7 @@ namespace Medical.Control.DictionarySelector
                 }
 
                 string txtValue = this.TxtValue.Text.Trim().ToLower();
-                string likeValue = Regex.Replace(txtValue, @"[\[\]*%]", "[$0]").Replace("'", "''"); //like 条件中的通配符与引号按原字符匹配
+                string likeValue = Util.EscapeLikeValue(txtValue); //like 条件中的通配符与引号按原字符匹配
                 DataView dv = null;
                 DataTable datatableSelector = null;
                 if (!setting.KeepConn && (dsSelector == null || dsSelector.Tables[setting.TableName] == null))
@@ -1002,7 +1001,7 @@ namespace Medical.Control.DictionarySelector
                                 condtion.Append("  like '");
                             }
                             condtion.Append("%");
-                            condtion.Append(Regex.Replace(txtValue.Substring(i, 1), @"[\[\]*%]", "[$0]").Replace("'", "''"));
+                            condtion.Append(Util.EscapeLikeValue(txtValue.Substring(i, 1)));
                             condtion.Append("%'");
                         }
 

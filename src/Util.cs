@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.IO;
@@ -106,6 +107,16 @@ namespace Medical.Control.DictionarySelector
         public static bool ExistIniFile(string filePath)
         {
             return File.Exists(filePath);
+        }
+
+        /// <summary>
+        /// 转义 DataView.RowFilter 中 like 条件的值：通配符与引号按原字符匹配
+        /// </summary>
+        /// <param name="value">录入的检索内容</param>
+        /// <returns>可直接放进 like '…' 的值</returns>
+        internal static string EscapeLikeValue(string value)
+        {
+            return Regex.Replace(value, @"[\[\]*%]", "[$0]").Replace("'", "''");
         }
 
 

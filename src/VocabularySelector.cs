@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using Medical.Control.DictionarySelector.Data;
 using Medical.Common.Util;
@@ -471,6 +470,7 @@ namespace Medical.Control.DictionarySelector
                     }
                 }
                 string searchValue = TxtValue.Text.Trim().ToLower();
+                string likeValue = Util.EscapeLikeValue(searchValue); //like 条件中的通配符与引号按原字符匹配
                 if (dsSelector == null || dsSelector.Tables[setting.TableName] == null || setting.KeepConn)
                 {
                     //加载数据到内存
@@ -502,22 +502,22 @@ namespace Medical.Control.DictionarySelector
                 {
                     if (dataView.RowFilter != "")
                     {
-                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
+                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '" + likeValue + "%'";
                     }
                     else
                     {
-                        dataView.RowFilter = selectedField.FieldName + " like '" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
+                        dataView.RowFilter = selectedField.FieldName + " like '" + likeValue + "%'";
                     }
                 }
                 else if (selectMatch == SelectMatch.FrontBehindMatch) //前后匹配
                 {
                     if (dataView.RowFilter != "")
                     {
-                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '%" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
+                        dataView.RowFilter = dataView.RowFilter + " and " + selectedField.FieldName + " like '%" + likeValue + "%'";
                     }
                     else
                     {
-                        dataView.RowFilter = selectedField.FieldName + " like '%" + Regex.Replace(searchValue, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
+                        dataView.RowFilter = selectedField.FieldName + " like '%" + likeValue + "%'";
                     }
                 }
                 else if (selectMatch == SelectMatch.DimMatch)  //隔字匹配
@@ -537,7 +537,7 @@ namespace Medical.Control.DictionarySelector
                             dimCondition.Append("  like '");
                         }
                         dimCondition.Append("%");
-                        dimCondition.Append(Regex.Replace(searchValue.Substring(icount, 1), @"[\[\]*%]", "[$0]").Replace("'", "''"));
+                        dimCondition.Append(Util.EscapeLikeValue(searchValue.Substring(icount, 1)));
                         dimCondition.Append("%'");
                     }
                     if (dataView.RowFilter != "")
