@@ -462,18 +462,14 @@ namespace Medical.Control.DictionarySelector
 
                 KeyList.RemoveAt(keyList.Count - 1);
                 valueList.RemoveAt(valueList.Count - 1);
-                string[] results = txtDisplay.Text.Split(new string[] { ";" }, StringSplitOptions.None);
-                if (results.Length > 0)
+                txtDisplay.Text = "";
+                for (int i = 0; i < valueList.Count; i++)
                 {
-                    txtDisplay.Text = "";
-                    for (int i = 0; i < valueList.Count; i++)
+                    if (i > 0)
                     {
-                        if (i > 0)
-                        {
-                            txtDisplay.Text += ";";
-                        }
-                        txtDisplay.Text += valueList[i];
+                        txtDisplay.Text += ";";
                     }
+                    txtDisplay.Text += valueList[i];
                 }
             }
         }
